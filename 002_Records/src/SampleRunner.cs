@@ -62,7 +62,7 @@ public sealed class RuntimeInitializer {
     
     // Specs and bodies are elaborated in this fixed order so that each unit's start-up code runs
     // only after the units it depends on; reordering can touch uninitialized state.
-    AdaPackage._elabs();
+    ada_pkg._elabs();
     system_pkg._elabs();
     ada.exceptions_pkg._elabs();
     system.parameters_pkg._elabs();

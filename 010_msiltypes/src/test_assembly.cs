@@ -391,7 +391,7 @@ namespace msil_types {
     }
 }
 [System.Serializable]
-public sealed class msil_types_pkg {
+public sealed partial class msil_types_pkg {
     public msil_types_pkg() {
     }
     static msil_types_pkg() {

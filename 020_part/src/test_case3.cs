@@ -26,11 +26,11 @@ public class test_case3 {
   }
 
   /// <summary>
-  /// x starts at PLUS, which lies below SIN, so the range check always throws constraint_error and
-  /// the switch is never reached.
+  /// x starts at SIN, the first value of the SIN .. PI subrange, so the range check passes and the
+  /// switch is reached.
   /// </summary>
   public static void a() {
-    token x = token.PLUS;
+    token x = token.SIN;
     int result = 0;
 
     // conversion to the SIN .. PI subrange
