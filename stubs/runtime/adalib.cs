@@ -56,6 +56,19 @@ namespace mgnat.adalib {
     public program_error(string message) : base(message) {}
   }
 
+  [Serializable]
+  public partial class storage_error : SystemException {
+    public storage_error() : base("storage_error") {}
+    public storage_error(string message) : base(message) {}
+  }
+
+  /// <summary>Raised to abandon the abortable part of an asynchronous select.</summary>
+  [Serializable]
+  public partial class _abort_signal : SystemException {
+    public _abort_signal() : base("_abort_signal") {}
+    public _abort_signal(string message) : base(message) {}
+  }
+
   /// <summary>Builds jagged arrays whose innermost element type is named by type_name.</summary>
   public sealed partial class array_constructor {
     public static string type_name;
@@ -100,6 +113,18 @@ namespace mgnat.adalib {
     /// <summary>Copies the characters s[srcBegin .. srcEnd) as bytes into dst from dstBegin.</summary>
     public static void getBytes(string s, int srcBegin, int srcEnd, byte[] dst, int dstBegin) {
       for (int i = srcBegin; i < srcEnd; i++) dst[dstBegin + i - srcBegin] = (byte) s[i];
+    }
+
+    /// <summary>Copies the characters s[srcBegin .. srcEnd) as bytes into dst from dstBegin.</summary>
+    public static void getBytes(char[] s, int srcBegin, int srcEnd, byte[] dst, int dstBegin) {
+      for (int i = srcBegin; i < srcEnd; i++) dst[dstBegin + i - srcBegin] = (byte) s[i];
+    }
+
+    /// <summary>The characters of s as bytes.</summary>
+    public static byte[] getBytes(string s) {
+      byte[] b = new byte[s.Length];
+      getBytes(s, 0, s.Length, b, 0);
+      return b;
     }
 
     public static void __gnat_set_globals(int main_priority, int time_slice_value, byte wc_encoding,

@@ -40,10 +40,3 @@ namespace system {
     }
   }
 }
-
-namespace ada.io_exceptions {
-  [Serializable]
-  public partial class end_error : SystemException {
-    public end_error(string message) : base(message) {}
-  }
-}

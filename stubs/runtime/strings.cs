@@ -37,4 +37,21 @@ namespace system {
       return string_ops_pkg.concat(s1, s1__first, s1__last, s2, s2__first, s2__last, s3, s3__first, s3__last);
     }
   }
+
+  public sealed partial class string_ops_concat_4_pkg {
+    public static byte[] str_concat_4(byte[] s1, int s1__first, int s1__last, byte[] s2, int s2__first, int s2__last,
+        byte[] s3, int s3__first, int s3__last, byte[] s4, int s4__first, int s4__last) {
+      return string_ops_pkg.concat(s1, s1__first, s1__last, s2, s2__first, s2__last, s3, s3__first, s3__last,
+        s4, s4__first, s4__last);
+    }
+  }
+
+  public sealed partial class string_ops_concat_5_pkg {
+    public static byte[] str_concat_5(byte[] s1, int s1__first, int s1__last, byte[] s2, int s2__first, int s2__last,
+        byte[] s3, int s3__first, int s3__last, byte[] s4, int s4__first, int s4__last,
+        byte[] s5, int s5__first, int s5__last) {
+      return string_ops_pkg.concat(s1, s1__first, s1__last, s2, s2__first, s2__last, s3, s3__first, s3__last,
+        s4, s4__first, s4__last, s5, s5__first, s5__last);
+    }
+  }
 }
