@@ -29,6 +29,11 @@ namespace system {
     public static byte[] str_concat(byte[] l, int l__first, int l__last, byte[] r, int r__first, int r__last) {
       return concat(l, l__first, l__last, r, r__first, r__last);
     }
+
+    /// <summary>A string and one character.</summary>
+    public static byte[] str_concat_sc(byte[] l, int l__first, int l__last, byte r) {
+      return concat(l, l__first, l__last, new byte[] { r }, 1, 1);
+    }
   }
 
   public sealed partial class string_ops_concat_3_pkg {

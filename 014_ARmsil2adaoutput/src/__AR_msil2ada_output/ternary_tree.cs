@@ -489,7 +489,7 @@ public sealed class ternary_tree_pkg
                     if (new_distance < 0)
                         throw new constraint_error();
 
-                    callback(__AR_SL.item, __AR_SL.item__first, __AR_SL.item__last, suggestion, suggestion__first, suggestion__last, (int)new_distance);
+                    callback.Invoke(__AR_SL.item, __AR_SL.item__first, __AR_SL.item__last, suggestion, suggestion__first, suggestion__last, (int)new_distance);
                 }
             }
             else

@@ -893,21 +893,8 @@ namespace msil_types
     }
 }
 
-[Serializable]
-public sealed class msil_types_pkg
+public sealed partial class msil_types_pkg
 {
-    public msil_types_pkg()
-    {
-    }
-
-    static msil_types_pkg()
-    {
-    }
-
-    public static void _elabs()
-    {
-    }
-
     /// <summary>
     /// These per-type routines take an array together with its bounds and are empty, so calling
     /// them does not change the array.
@@ -960,38 +947,18 @@ public sealed class msil_types_pkg
     }
 }
 
+/// <summary>
+/// The msil2ada_output unit itself: its spec and body have nothing to set up.
+/// </summary>
 [Serializable]
-public sealed class mssyst_pkg
+public sealed class msil2ada_output_pkg
 {
-    public mssyst_pkg()
-    {
-    }
-
-    static mssyst_pkg()
-    {
-    }
-
     public static void _elabs()
     {
     }
-}
 
-namespace mssyst
-{
-    [Serializable]
-    public sealed class globalization_pkg
+    public static void _elabb()
     {
-        public globalization_pkg()
-        {
-        }
-
-        static globalization_pkg()
-        {
-        }
-
-        public static void _elabs()
-        {
-        }
     }
 }
 
