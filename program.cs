@@ -13,6 +13,7 @@ public static class program {
     { "test_generic_enum_main", test_generic_enum_main.main },
     { "test_assembly", test_assembly.main },
     { "fred", fred.main },
+    { "ternary_tree", ternary_tree_example.main },
     { "test_byte_array", test_byte_array.main },
     { "test_case", test_case.main },
     { "test_case3", test_case3.main },
