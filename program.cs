@@ -14,6 +14,7 @@ public static class program {
     { "test_assembly", test_assembly.main },
     { "hello_ada", hello_ada.main },
     { "fred", fred.main },
+    { "ternary_tree", ternary_tree_example.main },
     { "test_byte_array", test_byte_array.main },
     { "test_calendar", test_calendar.main },
     { "test_case", test_case.main },
