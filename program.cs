@@ -13,11 +13,13 @@ public static class program {
     { "test_generic_enum_main", test_generic_enum_main.main },
     { "test_assembly", test_assembly.main },
     { "fred", fred.main },
+    { "seq_io", seq_io.main },
     { "test_byte_array", test_byte_array.main },
     { "test_case", test_case.main },
     { "test_case3", test_case3.main },
     { "test_pkg_const_native", test_pkg_const_native.main },
     { "test_procedure_access", test_procedure_access.main },
+    { "test_seq_file", test_seq_file.main },
   };
 
   public static int Main(string[] args) {
