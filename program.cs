@@ -15,12 +15,14 @@ public static class program {
     { "hello_ada", hello_ada.main },
     { "fred", fred.main },
     { "ternary_tree", ternary_tree_example.main },
+    { "seq_io", seq_io.main },
     { "test_byte_array", test_byte_array.main },
     { "test_calendar", test_calendar.main },
     { "test_case", test_case.main },
     { "test_case3", test_case3.main },
     { "test_pkg_const_native", test_pkg_const_native.main },
     { "test_procedure_access", test_procedure_access.main },
+    { "test_seq_file", test_seq_file.main },
   };
 
   public static int Main(string[] args) {
