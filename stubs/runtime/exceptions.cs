@@ -17,8 +17,17 @@ namespace system {
     /// <summary>The occurrence being handled on this thread, in an access value.</summary>
     public static current_exception_link get_current_excep = () => new Acc(current_occurrence);
 
-    public static no_param_link abort_defer = () => {};
-    public static no_param_link abort_undefer = () => {};
+    /// <summary>Holds off abortion of the current task.</summary>
+    public static no_param_link abort_defer = () => tasking_pkg.self().deferral_level++;
+
+    /// <summary>Undoes one abort_defer; an abort point once abortion is no longer deferred.</summary>
+    public static no_param_link abort_undefer = () => {
+      system.tasking.ada_task_control_block self = tasking_pkg.self();
+      lock (tasking_pkg.rts_lock) {
+        if (self.deferral_level > 0) self.deferral_level--;
+        tasking_pkg.abort_point(self);
+      }
+    };
   }
 }
 
