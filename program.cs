@@ -11,6 +11,8 @@ public static class program {
     { "array_range", array_range.main },
     { "bug200301271", SampleRunner.Main },
     { "test_generic_enum_main", test_generic_enum_main.main },
+    { "test_atc", test_atc.main },
+    { "test_device_error", test_device_error.main },
     { "test_assembly", test_assembly.main },
     { "fred", fred.main },
     { "test_byte_array", test_byte_array.main },
@@ -18,6 +20,7 @@ public static class program {
     { "test_case3", test_case3.main },
     { "test_pkg_const_native", test_pkg_const_native.main },
     { "test_procedure_access", test_procedure_access.main },
+    { "test_task_termination", test_task_termination2.main },
   };
 
   public static int Main(string[] args) {

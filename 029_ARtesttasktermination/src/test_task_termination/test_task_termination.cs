@@ -39,7 +39,7 @@ namespace test_task_termination
     }
 }
 [Serializable]
-public partial class test_task_termination
+public partial class test_task_termination2
 {
     public static void _elabs()
     {
