@@ -1,6 +1,6 @@
 // Stand-in for the Ada runtime that the compiled code calls: Ada.Text_IO. Text is Latin-1 bytes
 // written and read as they are; a line ends in LF. Standard output is buffered and flushed
-// before the process ends.
+// before the process ends and before standard input is waited on.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -35,6 +35,40 @@ namespace ada.text_io {
     public void put(byte[] s, int first, int last) {
       for (int i = 0; i <= last - first; i++) put(s[i]);
     }
+
+    byte[] ahead = new byte[4096];
+    int ahead_pos, ahead_len;
+
+    /// <summary>
+    /// The byte k places past the reading position, or -1 beyond the end, read without moving.
+    /// Standard output is flushed before standard input is waited on.
+    /// </summary>
+    public int peek(int k) {
+      while (ahead_len - ahead_pos <= k) {
+        Array.Copy(ahead, ahead_pos, ahead, 0, ahead_len - ahead_pos);
+        ahead_len -= ahead_pos;
+        ahead_pos = 0;
+        if (is_standard) ada.text_io_pkg.standard_output().stream.Flush();
+        int n = stream.Read(ahead, ahead_len, ahead.Length - ahead_len);
+        if (n <= 0) return -1;
+        ahead_len += n;
+      }
+      return ahead[ahead_pos + k];
+    }
+
+    /// <summary>Reads one byte, or -1 at the end; a LF ends the line.</summary>
+    public int getc() {
+      int c = peek(0);
+      if (c < 0) return c;
+      ahead_pos++;
+      if (c == '\n') {
+        col = 1;
+        line++;
+      } else {
+        col++;
+      }
+      return c;
+    }
   }
 }
 
@@ -45,8 +79,12 @@ namespace ada {
     static readonly text_io.text_afcb std_out = new text_io.text_afcb("*stdout", 2,
       new BufferedStream(Console.OpenStandardOutput(), 1 << 16), true);
 
+    static readonly text_io.text_afcb std_in = new text_io.text_afcb("*stdin", 0,
+      Console.OpenStandardInput(), true);
+
     /// <summary>Current_Output and Current_Input: the all of each is a text_afcb.</summary>
     public static Acc current_out = new Acc(std_out);
+    public static Acc current_in = new Acc(std_in);
 
     static text_io_pkg() {
       AppDomain.CurrentDomain.ProcessExit += (sender, e) => flush_all();
@@ -68,7 +106,93 @@ namespace ada {
       set { current_out.all = value; }
     }
 
+    public static text_io.text_afcb standard_input() { return std_in; }
+
+    /// <summary>Set_Input: the file that later input without a file comes from.</summary>
+    public static text_io.text_afcb input {
+      get { return (text_io.text_afcb) current_in.all; }
+      set { current_in.all = value; }
+    }
+
     static text_io.text_afcb cur_out { get { return (text_io.text_afcb) current_out.all; } }
+
+    /// <summary>Create: a new file (an existing one is emptied); the file comes back in file.all.</summary>
+    public static void create(Acc file, int mode, byte[] name, int name__first, int name__last,
+        byte[] form, int form__first, int form__last) {
+      file.all = open_file(name, name__first, name__last, mode, true);
+    }
+
+    /// <summary>Open: an existing file, read from the start, emptied (Out_File) or added to (Append_File).</summary>
+    public static void open(Acc file, int mode, byte[] name, int name__first, int name__last,
+        byte[] form, int form__first, int form__last) {
+      file.all = open_file(name, name__first, name__last, mode, false);
+    }
+
+    static text_io.text_afcb open_file(byte[] name, int first, int last, int mode, bool create) {
+      string path = System.Text.Encoding.Latin1.GetString(name, 0, Math.Max(0, last - first + 1));
+      try {
+        path = Path.GetFullPath(path);
+        if (!create && !File.Exists(path)) throw new io_exceptions.name_error("file not found: " + path);
+        FileMode how = create ? FileMode.Create : mode == 0 ? FileMode.Open
+          : mode == 3 ? FileMode.Append : FileMode.Truncate;
+        text_io.text_afcb f = new text_io.text_afcb(path, mode,
+          new FileStream(path, how, mode == 0 ? FileAccess.Read : FileAccess.Write), false);
+        lock (open_files) open_files.Add(f);
+        return f;
+      } catch (ArgumentException e) {
+        throw new io_exceptions.name_error(e.Message);
+      } catch (DirectoryNotFoundException e) {
+        throw new io_exceptions.name_error(e.Message);
+      } catch (IOException e) {
+        throw new io_exceptions.use_error(e.Message);
+      } catch (UnauthorizedAccessException e) {
+        throw new io_exceptions.use_error(e.Message);
+      }
+    }
+
+    /// <summary>Close: ends an open last line with LF, closes the stream and sets file.all to null.</summary>
+    public static void close(Acc file) {
+      text_io.text_afcb f = (text_io.text_afcb) file.all;
+      if (!is_open(f)) throw new io_exceptions.status_error("close: file not open");
+      if (f.mode != 0 && f.col > 1) f.put((byte) '\n');
+      lock (open_files) open_files.Remove(f);
+      f.stream.Dispose();
+      f.stream = null;
+      file.all = null;
+    }
+
+    public static bool is_open(text_io.text_afcb file) { return file != null && file.stream != null; }
+
+    /// <summary>The file's full name.</summary>
+    public static byte[] name(text_io.text_afcb file) {
+      return System.Text.Encoding.Latin1.GetBytes(file.name);
+    }
+
+    /// <summary>Get of one character: line ends are skipped; end_error at the end of the file.</summary>
+    public static void get(text_io.text_afcb file, Int item) {
+      int c;
+      do c = file.getc(); while (c == '\n');
+      if (c < 0) throw new io_exceptions.end_error("get: end of file " + file.name);
+      item.all = c;
+    }
+
+    /// <summary>
+    /// Get_Line: reads up to the end of the line (which is skipped) or until item is full; last is
+    /// the index of the last character read. end_error when the file is already at its end.
+    /// </summary>
+    public static void get_line(text_io.text_afcb file, byte[] item, int item__first, int item__last, Int last) {
+      int n = 0, c;
+      if (item__last >= item__first && file.peek(0) < 0)
+        throw new io_exceptions.end_error("get_line: end of file " + file.name);
+      while (n <= item__last - item__first && (c = file.getc()) >= 0 && c != '\n') item[n++] = (byte) c;
+      last.all = item__first + n - 1;
+    }
+
+    /// <summary>End_Of_File: nothing left but at most one line end.</summary>
+    public static bool end_of_file(text_io.text_afcb file) {
+      int c = file.peek(0);
+      return c < 0 || c == '\n' && file.peek(1) < 0;
+    }
 
     public static void put(text_io.text_afcb file, byte item) { file.put(item); }
 
