@@ -125,6 +125,20 @@ public partial class test_enum_get
 	}
 
 	/// <summary>
+	/// Reads one colour word from file, in any case, and gives its position. A word that is not a
+	/// colour raises data_error.
+	/// </summary>
+	public static void color_io_get (ada.text_io.text_afcb file, Int item, __AR_test_enum_get_class __AR_SL)
+	{
+		byte[] word = ada.text_io.enumeration_aux_pkg.get_enum_lit (file);
+		try {
+			item.all = system.val_enum_pkg.value_enumeration_8 (__AR_SL.colorsS, 1, 12, __AR_SL.colorsN, 2, word, 1, word.Length);
+		} catch (constraint_error serious_error) {
+			throw new ada.io_exceptions.data_error (serious_error.Message);
+		}
+	}
+
+	/// <summary>
 	/// Get without a file argument reads from the current default input.
 	/// </summary>
 	public static void color_io_get__2 (Int item, __AR_test_enum_get_class __AR_SL)
