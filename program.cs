@@ -11,6 +11,7 @@ public static class program {
     { "array_range", array_range.main },
     { "bug200301271", SampleRunner.Main },
     { "test_generic_enum_main", test_generic_enum_main.main },
+    { "test_record_layout", test_record_layout2.main },
     { "test_assembly", test_assembly.main },
     { "fred", fred.main },
     { "test_byte_array", test_byte_array.main },

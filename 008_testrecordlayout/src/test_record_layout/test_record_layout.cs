@@ -44,10 +44,10 @@ namespace test_record_layout {
     }
 }
 
-[Serializable()] public partial class test_record_layout {
-    public test_record_layout() { }
+[Serializable()] public partial class test_record_layout2 {
+    public test_record_layout2() { }
 
-    static test_record_layout() { }
+    static test_record_layout2() { }
 
     public static void _elabs () { }
 
