@@ -12,6 +12,7 @@ public static class program {
     { "bug200301271", SampleRunner.Main },
     { "test_generic_enum_main", test_generic_enum_main.main },
     { "test_record_layout", test_record_layout2.main },
+    { "test_array_bounds", test_array_bounds2.main },
     { "test_assembly", test_assembly.main },
     { "fred", fred.main },
     { "test_byte_array", test_byte_array.main },

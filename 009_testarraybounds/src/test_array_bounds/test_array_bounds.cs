@@ -15,7 +15,7 @@ public class __AR_test_array_bounds_class : mgnat.adalib.Ada_AR {
 }
 
 [Serializable]
-public partial class test_array_bounds {
+public partial class test_array_bounds2 {
 	public static void _elabs() {
 	}
 	public static void _elabb() {
