@@ -15,6 +15,7 @@ public static class program {
     { "test_array_bounds", test_array_bounds2.main },
     { "test_assembly", test_assembly.main },
     { "fred", fred.main },
+    { "test_assign2", test_assign22.main },
     { "test_byte_array", test_byte_array.main },
     { "test_case", test_case.main },
     { "test_case3", test_case3.main },

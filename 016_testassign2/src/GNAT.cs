@@ -349,9 +349,9 @@
      {static __AR_test_assign2_class(){}}
 
     [Serializable]
-    public partial class test_assign2 {
+    public partial class test_assign22 {
      
-    static test_assign2(){}
+    static test_assign22(){}
     public static void _elabs() {  }
     public static void _elabb() {  }
     
