@@ -19,6 +19,7 @@ public static class program {
     { "test_byte_array", test_byte_array.main },
     { "test_case", test_case.main },
     { "test_case3", test_case3.main },
+    { "test_composite", test_composite2.main },
     { "test_pkg_const_native", test_pkg_const_native.main },
     { "test_procedure_access", test_procedure_access.main },
   };

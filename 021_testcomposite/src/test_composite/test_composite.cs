@@ -115,7 +115,7 @@ public sealed class ada_test_composite_pkg
 
       if (!(elabb0001))
       {
-         AdaPackage._elabs();
+         ada_pkg._elabs();
          elabb0001 = true;
       }
       if (!(elabb0002))
