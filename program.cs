@@ -22,6 +22,7 @@ public static class program {
     { "test_composite", test_composite2.main },
     { "test_pkg_const_native", test_pkg_const_native.main },
     { "test_procedure_access", test_procedure_access.main },
+    { "test_record_array", test_record_array2.main },
   };
 
   public static int Main(string[] args) {

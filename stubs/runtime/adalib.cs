@@ -97,6 +97,13 @@ namespace mgnat.adalib {
       for (int i = 0; i < d1; i++) rows.SetValue(Array.CreateInstance(e, d2), i);
       return rows;
     }
+
+    /// <summary>A three-dimensional array: d1 planes of d2 rows of d3 elements each.</summary>
+    public static object make_array(int d1, int d2, int d3) {
+      Array planes = Array.CreateInstance(element_type().MakeArrayType().MakeArrayType(), d1);
+      for (int i = 0; i < d1; i++) planes.SetValue(make_array(d2, d3), i);
+      return planes;
+    }
   }
 
   /// <summary>The process-wide globals that the binders set and the runtime reads.</summary>
