@@ -1,0 +1,31 @@
+using System.Collections.Generic;
+using Xunit;
+
+/// <summary>The parts whose own code was missing: 008 009 016 021 026.</summary>
+public class PartsTests {
+  [Theory]
+  [InlineData("test_record_layout")]
+  [InlineData("test_array_bounds")]
+  [InlineData("test_composite")]
+  public void silent_parts_run_to_the_end(string name) {
+    Run r = Run.Part(name);
+    Assert.Equal("", r.Out + r.Err);
+    Assert.Equal(0, r.Code);
+  }
+
+  [Fact]
+  public void test_assign2_copy_keeps_its_values_when_the_source_changes() {
+    Assert.Equal(new[] { "copy: 1 2 3", "source: 7 8 9", "copy: 1 2 3" }, Run.Part("test_assign2").Lines);
+  }
+
+  [Fact]
+  public void test_record_array_prints_the_copied_strings_in_index_order() {
+    var expected = new List<string>();
+    for (int i = 1; i <= 2; i++)
+      for (int j = 1; j <= 3; j++)
+        for (int k = 1; k <= 4; k++) expected.Add($" {i} {j} {k}: s {i} {j} {k}");
+    Run r = Run.Part("test_record_array");
+    Assert.Equal(expected, r.Lines);
+    Assert.Equal(0, r.Code);
+  }
+}
