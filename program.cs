@@ -15,11 +15,14 @@ public static class program {
     { "test_device_error", test_device_error.main },
     { "test_enum_attrib", test_enum_attrib.main },
     { "test_file", test_file.main },
+    { "test_record_layout", test_record_layout2.main },
+    { "test_array_bounds", test_array_bounds2.main },
     { "test_assembly", test_assembly.main },
     { "hello_ada", hello_ada.main },
     { "fred", fred.main },
     { "ternary_tree", ternary_tree_example.main },
     { "seq_io", seq_io.main },
+    { "test_assign2", test_assign22.main },
     { "test_byte_array", test_byte_array.main },
     { "test_calendar", test_calendar.main },
     { "test_case", test_case.main },
@@ -29,6 +32,8 @@ public static class program {
     { "test_procedure_access", test_procedure_access.main },
     { "test_seq_file", test_seq_file.main },
     { "test_task_termination", test_task_termination2.main },
+    { "test_composite", test_composite2.main },
+    { "test_record_array", test_record_array2.main },
   };
 
   public static int Main(string[] args) {
