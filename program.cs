@@ -16,8 +16,10 @@ public static class program {
     { "test_byte_array", test_byte_array.main },
     { "test_case", test_case.main },
     { "test_case3", test_case3.main },
+    { "test_controlled", test_controlled.main },
     { "test_pkg_const_native", test_pkg_const_native.main },
     { "test_procedure_access", test_procedure_access.main },
+    { "test_tag_attribute", test_tag_attribute.main },
   };
 
   public static int Main(string[] args) {

@@ -52,7 +52,7 @@ public sealed class test_controlled_pkg_pkg
         system.finalization_implementation_pkg.attach_to_final_list(tmp__S7b, (system.finalization_root.root_controlled)v._controller, b);
         // Writing the head back matters: without it the node just attached would be lost from l.
         l.all = (system.finalization_root.root_controlled)tmp__S7b.all;
-        test_controlled_pkg.fred.Initialize(v);
+        test_controlled_pkg.fred.do_initialize(v);
         mgnat.adalib.Acc tmp__S14b = new mgnat.adalib.Acc();
         mgnat.adalib.Acc n_l__V17b = l;
         mgnat.adalib.Acc tmp__S16b = tmp__S14b;
@@ -73,7 +73,7 @@ public sealed class test_controlled_pkg_pkg
         ada.strings.unbounded_pkg.unbounded_stringIP(_init.y, true);
         ada.strings.unbounded.unbounded_string.Initialize(_init.y);
         larryIP(_init.z, true);
-        test_controlled_pkg.larry.Initialize(_init.z);
+        test_controlled_pkg.larry.do_initialize(_init.z);
         // The nested larry is attached to the record controller's own list rather than a global
         // one, so it is finalized together with its enclosing fred.
         mgnat.adalib.Acc tmp__S53b = new mgnat.adalib.Acc();

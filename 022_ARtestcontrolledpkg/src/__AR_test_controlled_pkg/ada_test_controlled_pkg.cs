@@ -687,7 +687,7 @@ namespace test_controlled_pkg
         /// <summary>
         /// Equality for fred is delegated to k.
         /// </summary>
-        public override System.Boolean Oeq__2(test_controlled_pkg.fred y)
+        public virtual System.Boolean Oeq__2(test_controlled_pkg.fred y)
         {
             return fred.k(this, y);
         }
@@ -986,7 +986,7 @@ namespace test_controlled_pkg
         {
             return ada.finalization.controlled.__n6ac7250c3b442788a3a0ddb1(obj, y) && obj.z == y.z;
         }
-        public override System.Boolean Oeq(larry y)
+        public virtual System.Boolean Oeq(larry y)
         {
             return larry.is_equal(this, y);
         }
