@@ -34,6 +34,8 @@ public static class program {
     { "test_task_termination", test_task_termination2.main },
     { "test_composite", test_composite2.main },
     { "test_record_array", test_record_array2.main },
+    { "test_controlled", test_controlled.main },
+    { "test_tag_attribute", test_tag_attribute.main },
   };
 
   public static int Main(string[] args) {
