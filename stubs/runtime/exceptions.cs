@@ -37,6 +37,11 @@ namespace ada {
     public static void save_occurrence(Acc target, object source) {
       target.all = source;
     }
+
+    /// <summary>Raises the saved occurrence again, whatever it is.</summary>
+    public static void reraise_occurrence_always(object x) {
+      mgnat.adalib.GNAT_libc.reraise_occurrence_no_defer(x);
+    }
   }
 }
 

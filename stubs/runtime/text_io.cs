@@ -214,5 +214,57 @@ namespace ada {
     public static void new_line__2(int spacing) {
       for (int i = 0; i < spacing; i++) cur_out.put((byte) '\n');
     }
+
+    public static text_io.text_afcb current_output() { return cur_out; }
+
+    /// <summary>
+    /// Col and Set_Col on the current output: setting it writes blanks up to that column, after a
+    /// new line when the line is already past it.
+    /// </summary>
+    public static int col__2 {
+      get { return cur_out.col; }
+      set {
+        if (value < cur_out.col) cur_out.put((byte) '\n');
+        while (cur_out.col < value) cur_out.put((byte) ' ');
+      }
+    }
+
+    /// <summary>The line of the page the file is on, from 1.</summary>
+    public static int line(text_io.text_afcb file) { return file.line; }
+
+    public static int line__2() { return cur_out.line; }
+
+    public static int page(text_io.text_afcb file) { return file.page; }
+
+    /// <summary>
+    /// New_Page: ends the line if it is open or the page still empty, writes a page end (form
+    /// feed), and goes on at line 1 of the next page.
+    /// </summary>
+    public static void new_page(text_io.text_afcb file) {
+      if (file.col > 1 || file.line == 1) file.put((byte) '\n');
+      file.put((byte) '\f');
+      file.page++;
+      file.line = 1;
+      file.col = 1;
+    }
+
+    public static void new_page__2() { new_page(cur_out); }
+
+    /// <summary>Skip_Line on the current input: drops the rest of spacing lines; end_error at the end.</summary>
+    public static void skip_line__2(int spacing) {
+      text_io.text_afcb f = input;
+      for (int i = 0; i < spacing; i++) {
+        int c = f.getc();
+        if (c < 0) throw new io_exceptions.end_error("skip_line: end of file " + f.name);
+        while (c >= 0 && c != '\n') c = f.getc();
+      }
+    }
+
+    public static void flush__2() { cur_out.stream.Flush(); }
+
+    /// <summary>Get_Line from the current input.</summary>
+    public static void get_line__2(byte[] item, int item__first, int item__last, Int last) {
+      get_line(input, item, item__first, item__last, last);
+    }
   }
 }

@@ -23,5 +23,11 @@ namespace system {
           return pos;
       throw new constraint_error("bad input for 'Value: \"" + System.Text.Encoding.Latin1.GetString(str, f, text.Length) + "\"");
     }
+
+    /// <summary>As value_enumeration_8, for types whose start table needs 16 bits.</summary>
+    public static int value_enumeration_16(byte[] names, int names__first, int names__last, object indexes, int num,
+        byte[] str, int str__first, int str__last) {
+      return value_enumeration_8(names, names__first, names__last, indexes, num, str, str__first, str__last);
+    }
   }
 }
