@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using mgnat.adalib;
 
-public sealed class chords_pkg
+public sealed partial class chords_pkg
 {
     public static byte[] without_note_typeS;
     public static byte[] without_note_typeI;

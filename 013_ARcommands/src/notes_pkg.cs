@@ -135,6 +135,14 @@ public sealed partial class notes_pkg {
     }
 
     /// <summary>
+    /// The distance in semitones going up from note1 to the nearest note2, 0 to 11; the spelling
+    /// does not count, so C# to Db is 0 and B to C is 1.
+    /// </summary>
+    public static int semitones_between(int note1, int note2) {
+        return (note_index(note2) - note_index(note1) + 12) % 12;
+    }
+
+    /// <summary>
     /// Maps a semitone distance of 0 to 4 onto a ton_modifier. Any other distance raises
     /// constraint_error, because no upward step larger than PLUS_TWO exists.
     /// </summary>

@@ -1,5 +1,7 @@
 using mgnat.adalib;
 
+// Frame objects for nested routines; __AR_Link points to the enclosing routine's frame so inner
+// code can reach its state.
 namespace __AR_commands
 {
   namespace command_io
@@ -86,8 +88,9 @@ namespace __AR_commands
   }
 
   /// <summary>
-  /// This is the frame for finding a chord name. from holds the input text with its Ada bounds
-  /// from__first and from__last, and set holds the notes found in it.
+  /// This is the frame for finding a chord name, shared with find_chord_name_get_notes. from holds
+  /// the input text with its Ada bounds from__first and from__last, last is where reading stopped,
+  /// note the last note read, and set holds the notes found in it.
   /// </summary>
   public class find_chord_name_class : Ada_AR
   {
@@ -100,8 +103,9 @@ namespace __AR_commands
   }
 
   /// <summary>
-  /// This is the frame for finding a scale name. from holds the input text with its Ada bounds, and
-  /// scale_notes holds the notes of the scale.
+  /// This is the frame for finding a scale name, shared with find_scale_name_get_notes. from holds
+  /// the input text with its Ada bounds, and scale_notes holds the notes of the scale; it needs one
+  /// spare slot after the notes read so the root can be repeated.
   /// </summary>
   public class find_scale_name_class : Ada_AR
   {
