@@ -34,6 +34,22 @@ namespace ada.strings.unbounded {
       return result;
     }
 
+    /// <summary>Called where the controlled object is set up after its init proc: it starts empty.</summary>
+    public static void __n7acba2178b7960ab610deea9(unbounded_string u) {
+      Initialize(u);
+    }
+
+    /// <summary>A new unbounded string: the characters of left followed by right[first .. last]
+    /// (the callers start from an empty left, making an unbounded string of a String).</summary>
+    public static unbounded_string __n06139a0fed9059e9d79ad0d6(unbounded_string left, byte[] right, int right__first, int right__last) {
+      return __nbe40f6b594a6569a86fbad41(left, right, right__first, right__last);
+    }
+
+    /// <summary>A new unbounded string: the characters of left followed by the character right.</summary>
+    public static unbounded_string __nb13d078456d78a2468e11d4b(unbounded_string left, byte right) {
+      return __nbe40f6b594a6569a86fbad41(left, new byte[] { right }, 1, 1);
+    }
+
     /// <summary>Assignment: target takes a copy of the characters of source.</summary>
     public static void __n357e3fb530f1936d99197c04(unbounded_string target, system.finalization_root.empty_root_controlled source) {
       if (!ReferenceEquals(target, source)) target.data = (byte[]) ((unbounded_string) source).data.Clone();
@@ -52,6 +68,10 @@ namespace ada.strings {
     public static void unbounded_stringIP(unbounded.unbounded_string _init, bool P) {
       ada.finalization_pkg.controlledIP(_init, false);
       _init.data = new byte[0];
+    }
+
+    public static void _init_proc(unbounded.unbounded_string _init, bool P) {
+      unbounded_stringIP(_init, P);
     }
   }
 }
