@@ -20,6 +20,7 @@ public static class program {
     { "test_assembly", test_assembly.main },
     { "hello_ada", hello_ada.main },
     { "fred", fred.main },
+    { "guitare", guitare.main },
     { "ternary_tree", ternary_tree_example.main },
     { "seq_io", seq_io.main },
     { "test_assign2", test_assign22.main },
