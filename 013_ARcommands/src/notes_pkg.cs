@@ -299,11 +299,11 @@ public sealed partial class notes_pkg {
             // and 3 for sharps and flats, and width may not exceed that.
             byte[] buffer = system.string_ops_pkg.str_concat_sc(text, 1, text.Length, (byte)32);
             if (width > buffer.Length) throw new mgnat.adalib.constraint_error("notes.adb:222");
-            // Prints the first width bytes. For example, width 2 gives "C " for C and "C#" for C#.
-            // A negative width prints nothing.
-            byte[] shown = new byte[width < 0 ? 0 : width];
+            // Prints the name padded to width bytes, never cut: width 2 gives "C " for C and "C#"
+            // for C#, width 1 gives "C" and "C#".
+            byte[] shown = new byte[System.Math.Max(width, text.Length)];
             System.Array.Copy(buffer, 0, shown, 0, shown.Length);
-            ada.text_io_pkg.put__4(shown, 1, width);
+            ada.text_io_pkg.put__4(shown, 1, shown.Length);
             put__clean(frame);
         } catch (System.Exception error) {
             system.soft_links_pkg.update_exception.Invoke((object)error);
