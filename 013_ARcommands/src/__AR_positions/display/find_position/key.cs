@@ -45,6 +45,7 @@ public sealed class key_pkg
                 throw new constraint_error();
             io_pkg.set_col(column, 1);
         }
+        io_pkg.new_line(2, 1);
     }
 
     // key.put_progression
