@@ -12,15 +12,7 @@ namespace ada {
     /// <summary>Put(Item, Width, Base): no leading blank, a based literal such as 16#FF# when the
     /// base is not 10, right-justified in a field of at least Width characters.</summary>
     public static void put__2(int item, int width, int @base) {
-      long v = Math.Abs((long) item);
-      string text = "";
-      do {
-        text = "0123456789ABCDEF"[(int) (v % @base)] + text;
-        v /= @base;
-      } while (v > 0);
-      if (@base != 10) text = @base + "#" + text + "#";
-      if (item < 0) text = "-" + text;
-      put_text(text.PadLeft(width));
+      text_io.integer_aux_pkg.put_int(text_io_pkg.output, item, width, @base);
     }
 
     internal static void put_text(string text) {
