@@ -555,7 +555,7 @@ public sealed partial class notes_pkg {
         for (int note = NOTE_C; note <= NOTE_B; note++) {
             if (set[note]) {
                 if (separate) ada.text_io_pkg.put__2((byte)32);
-                put(note, image(note).Length);
+                put(note, 1);
                 separate = true;
             }
         }
