@@ -61,7 +61,7 @@ public sealed class key_pkg
         if (chords_numbers__first < 1)
             throw new constraint_error();
         from_cs = chords_numbers__first;
-        to_cs = 1;
+        to_cs = chords_numbers__first - 1;
         for ( ; ;)
         {
             // Stops once the previous token reached the last character. A numeral that ends the
