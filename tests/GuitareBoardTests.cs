@@ -4,10 +4,7 @@ using Xunit;
 /// <summary>013: the commands that set what the fingerboard shows, and the board drawn after them.</summary>
 public class GuitareBoardTests {
   static string[] Lines(string commands) {
-    Run r = Run.Part("guitare", commands + "QUIT\n");
-    Assert.Equal("", r.Err);
-    Assert.Equal(0, r.Code);
-    return r.Lines;
+    return Run.Guitare(commands + "QUIT\n").Lines;
   }
 
   // The rows of the boards drawn (strings and the rows between them), and the other lines.

@@ -4,10 +4,7 @@ using Xunit;
 /// <summary>013: POSITION, SYNONYM, TRANSPOSE, COMMON_CHORDS, KEY_FOR and ANALYSE_CHORD.</summary>
 public class GuitareChordTests {
   static string[] Lines(string stdin) {
-    Run r = Run.Part("guitare", stdin + "QUIT\n");
-    Assert.Equal("", r.Err);
-    Assert.Equal(0, r.Code);
-    return r.Out.Split('\n');
+    return Run.Guitare(stdin + "QUIT\n").Out.Split('\n');
   }
 
   static int Count(string[] lines, string line) => lines.Count(l => l == line);

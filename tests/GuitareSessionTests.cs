@@ -4,16 +4,9 @@ using Xunit;
 
 /// <summary>013, the chord and scale program: ANALYSE_SCALE, PROGRESSION, PATTERN, INFO, OUTPUT and a bad guitare.ini.</summary>
 public class GuitareSessionTests {
-  static Run Guitare(string stdin, string dir = null) {
-    Run r = Run.Part("guitare", stdin, dir);
-    Assert.Equal("", r.Err);
-    Assert.Equal(0, r.Code);
-    return r;
-  }
-
   [Fact]
   public void analyse_scale_sets_and_draws_the_scale_of_the_notes_or_says_it_is_unknown() {
-    string output = Guitare("ANALYSE_SCALE D E F G A B C\nSCALE D DORIAN\nANALYSE_SCALE C D E\nCOMMON_CHORDS\nQUIT\n").Out;
+    string output = Run.Guitare("ANALYSE_SCALE D E F G A B C\nSCALE D DORIAN\nANALYSE_SCALE C D E\nCOMMON_CHORDS\nQUIT\n").Out;
     string[] parts = output.Split("scale D DORIAN ( 7 notes) : D E F G A B C \n");
     Assert.Equal(3, parts.Length);
     Assert.Equal(parts[1], parts[2].Substring(0, parts[1].Length));
@@ -23,7 +16,7 @@ public class GuitareSessionTests {
 
   [Fact]
   public void progression_gives_the_chords_of_the_numerals_in_the_scale() {
-    string[] lines = Guitare("PROGRESSION I\nSCALE C\nPROGRESSION I VI IV V\nPROGRESSION V\nQUIT\n").Lines
+    string[] lines = Run.Guitare("PROGRESSION I\nSCALE C\nPROGRESSION I VI IV V\nPROGRESSION V\nQUIT\n").Lines
       .Where(l => !l.Contains('|')).ToArray();
     Assert.Equal(new[] { "Sorry, there is no scale defined.", "scale C MAJOR ( 7 notes) : C D E F G A B ",
       "The progression in this key is : ", "C       AMin    F       G       ",
@@ -32,7 +25,7 @@ public class GuitareSessionTests {
 
   [Fact]
   public void pattern_draws_three_notes_a_string_from_the_degree_given() {
-    string[] lines = Guitare("SCALE C\nPATTERN 1\nPATTERN 8\nPATTERN 0\nQUIT\n").Lines;
+    string[] lines = Run.Guitare("SCALE C\nPATTERN 1\nPATTERN 8\nPATTERN 0\nQUIT\n").Lines;
     Assert.Equal("E   |---- ---- ---- ---- ---- ---- ---- -C -|---- -D -|---- -E -|---- ---- ", lines[22]);
     Assert.Equal("G   |---- ---- ---- ---- ---- ---- ---- ---- -E -|-F -|---- -G -|---- ---- ", lines[16]);
     Assert.Equal("The pattern number can't be larger than the number", lines[23]);
@@ -41,7 +34,7 @@ public class GuitareSessionTests {
 
   [Fact]
   public void info_tells_the_instrument_output_without_degree_and_fingering_kind() {
-    string[] lines = Guitare("MODE MANDOLIN\nWITHOUT NINTH\nPOSITION ANY\nOUTPUT f.txt\nINFO\nQUIT\n").Lines;
+    string[] lines = Run.Guitare("MODE MANDOLIN\nWITHOUT NINTH\nPOSITION ANY\nOUTPUT f.txt\nINFO\nQUIT\n").Lines;
     Assert.Equal("The current instrument mode is set to MANDOLIN.", lines[1]);
     Assert.EndsWith("f.txt (Page  1).", lines[2]);
     Assert.Equal("The thirteenth chords will be without the NINTH note.", lines[3]);
@@ -50,7 +43,7 @@ public class GuitareSessionTests {
 
   [Fact]
   public void output_copies_what_is_shown_to_a_file_in_headed_pages_until_standard() {
-    Run r = Guitare("OUTPUT out.txt\nSCALE C\nSCALE D\nSCALE E\nSCALE F\nSCALE G\nOUTPUT standard\nSCALE A\nQUIT\n");
+    Run r = Run.Guitare("OUTPUT out.txt\nSCALE C\nSCALE D\nSCALE E\nSCALE F\nSCALE G\nOUTPUT standard\nSCALE A\nQUIT\n");
     Assert.Contains("          output set to out.txt\n", r.Out);
     Assert.Contains("          output set to standard output\n", r.Out);
     string[] file = File.ReadAllText(Path.Combine(r.Dir, "out.txt")).Split('\n');
@@ -66,7 +59,7 @@ public class GuitareSessionTests {
   public void a_bad_word_in_guitare_ini_is_reported_and_ends_the_session() {
     string dir = Run.NewDir();
     File.WriteAllText(Path.Combine(dir, "guitare.ini"), "SCALE A MINOR\nFOO\nSCALE C\n");
-    string[] titles = Guitare("CHORD C\nQUIT\n", dir).Lines.Where(l => !l.Contains('|')).ToArray();
+    string[] titles = Run.Guitare("CHORD C\nQUIT\n", dir).Lines.Where(l => !l.Contains('|')).ToArray();
     Assert.Equal(new[] { "scale A MINOR ( 7 notes) : A B C D E F G ", "*** ERROR : unknown command into guitare.ini" }, titles);
   }
 }

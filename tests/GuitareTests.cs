@@ -4,16 +4,9 @@ using Xunit;
 
 /// <summary>013, the chord and scale program: typed commands and guitare.ini.</summary>
 public class GuitareTests {
-  static Run Guitare(string stdin, string dir = null) {
-    Run r = Run.Part("guitare", stdin, dir);
-    Assert.Equal("", r.Err);
-    Assert.Equal(0, r.Code);
-    return r;
-  }
-
   [Fact]
   public void scale_c_draws_the_c_major_scale() {
-    string[] lines = Guitare("SCALE C\nQUIT\n").Lines;
+    string[] lines = Run.Guitare("SCALE C\nQUIT\n").Lines;
     Assert.Equal("scale C MAJOR ( 7 notes) : C D E F G A B ", lines[0]);
     Assert.Equal("E  >|-F -|---- -G -|---- -A -|---- -B -|-C -|---- -D -|---- -E -|-F -|---- ", lines[1]);
     Assert.Equal("B  >|-C -|---- -D -|---- -E -|-F -|---- -G -|---- -A -|---- -B -|-C -|---- ", lines[3]);
@@ -22,7 +15,7 @@ public class GuitareTests {
 
   [Fact]
   public void help_prints_the_help_and_the_command_names() {
-    string output = Guitare("HELP\nHELP scale\nHELP foo\nQUIT\n").Out;
+    string output = Run.Guitare("HELP\nHELP scale\nHELP foo\nQUIT\n").Out;
     Assert.Contains("SCALE CHORD TUNE OUTPUT QUIT \nOVERLAY NOTE SYNONYM FINGERBOARD TRANSPOSE \n", output);
     Assert.Contains("ANALYSE_SCALE HELP \n", output);
     Assert.Contains("SCALE <note> [<mode>]\n", output);
@@ -31,12 +24,12 @@ public class GuitareTests {
 
   [Fact]
   public void quit_ends_the_session() {
-    Assert.Equal("", Guitare("QUIT\nSCALE C\n").Out);
+    Assert.Equal("", Run.Guitare("QUIT\nSCALE C\n").Out);
   }
 
   [Fact]
   public void a_misspelt_command_is_reported_and_the_session_goes_on() {
-    string output = Guitare("SCALLE C\nSCALE D\nQUIT\n").Out;
+    string output = Run.Guitare("SCALLE C\nSCALE D\nQUIT\n").Out;
     Assert.Equal(1, output.Split("*** ERROR : unknown command\n").Length - 1);
     Assert.Contains("scale D MAJOR ( 7 notes) : D E F# G A B C# \n", output);
   }
@@ -45,7 +38,7 @@ public class GuitareTests {
   public void guitare_ini_runs_before_the_typed_commands() {
     string dir = Run.NewDir();
     File.WriteAllText(Path.Combine(dir, "guitare.ini"), "SCALE G\n");
-    string[] titles = Guitare("CHORD C\nQUIT\n", dir).Lines.Where(l => !l.Contains('|')).ToArray();
+    string[] titles = Run.Guitare("CHORD C\nQUIT\n", dir).Lines.Where(l => !l.Contains('|')).ToArray();
     Assert.Equal(new[] { "scale G MAJOR ( 7 notes) : G A B C D E F# ", "chord C : C E G " }, titles);
   }
 }

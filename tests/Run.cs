@@ -40,5 +40,13 @@ public sealed class Run {
     return new Run { Out = output.Result, Err = err.Result, Code = p.ExitCode, Dir = dir };
   }
 
+  /// <summary>Runs guitare on the commands given and checks that the session ended cleanly.</summary>
+  public static Run Guitare(string stdin, string dir = null) {
+    Run r = Part("guitare", stdin, dir);
+    Xunit.Assert.Equal("", r.Err);
+    Xunit.Assert.Equal(0, r.Code);
+    return r;
+  }
+
   public string[] Lines => Out.Split('\n', StringSplitOptions.RemoveEmptyEntries);
 }
