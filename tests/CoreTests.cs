@@ -24,6 +24,9 @@ public class CoreTests {
   [InlineData("test_generic_enum_main")]
   [InlineData("fred")]
   [InlineData("test_case3")]
+  [InlineData("test_record_layout")]
+  [InlineData("test_array_bounds")]
+  [InlineData("test_composite")]
   public void silent_parts_run_to_the_end(string name) {
     Run r = Run.Part(name);
     Assert.Equal("", r.Out + r.Err);

@@ -1,18 +1,8 @@
 using System.Collections.Generic;
 using Xunit;
 
-/// <summary>The parts whose own code was missing: 008 009 016 021 026.</summary>
+/// <summary>The parts whose own code was missing and that print: 016 026 (008 009 021 run silently, in CoreTests).</summary>
 public class PartsTests {
-  [Theory]
-  [InlineData("test_record_layout")]
-  [InlineData("test_array_bounds")]
-  [InlineData("test_composite")]
-  public void silent_parts_run_to_the_end(string name) {
-    Run r = Run.Part(name);
-    Assert.Equal("", r.Out + r.Err);
-    Assert.Equal(0, r.Code);
-  }
-
   [Fact]
   public void test_assign2_copy_keeps_its_values_when_the_source_changes() {
     Assert.Equal(new[] { "copy: 1 2 3", "source: 7 8 9", "copy: 1 2 3" }, Run.Part("test_assign2").Lines);
