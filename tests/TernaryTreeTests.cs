@@ -36,7 +36,7 @@ public class TernaryTreeTests {
 
   [Fact]
   public void suggestions_are_the_words_within_the_distance() {
-    Run r = Run.Part("ternary_tree", null, null, "cat", "bat", "cots", "dog");
+    Run r = Run.Part("ternary_tree", null, null, "cat", "bat", "cots", "dog", "cat");
     Assert.Equal(new[] { "bat 1", "cat 2" }, r.Lines.SkipWhile(l => !l.StartsWith("suggestions")).Skip(1));
   }
 

@@ -62,8 +62,8 @@ public sealed class ternary_tree_pkg
         int rest_length;
 
         // An empty item means the whole word has been consumed. An end-of-word node holding 0 is
-        // placed here. Because 0 is below every character, these markers are chained down the left
-        // links.
+        // placed here. Because 0 is below every character, the marker is chained down the left links,
+        // once per word.
         if (item.Length == 0)
         {
             if (tree.all == null)
@@ -79,7 +79,8 @@ public sealed class ternary_tree_pkg
 
                 ((ternary_tree.ternary_tree_node)tree.all).item = 0;
             }
-            else
+            // A marker already here means the word is stored: nothing more is chained.
+            else if (((ternary_tree.ternary_tree_node)tree.all).item != 0)
             {
                 if (tree.all == null)
                     throw new constraint_error("ternary_tree.adb:23");
