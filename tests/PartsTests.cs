@@ -18,4 +18,12 @@ public class PartsTests {
     Assert.Equal(expected, r.Lines);
     Assert.Equal(0, r.Code);
   }
+
+  [Fact]
+  public void test_record_array_deep_copy_without_a_target_builds_one_of_the_source_shape() {
+    byte[][][][] source = { new[] { new[] { new byte[] { 1, 2 }, new byte[] { 3, 4 } } } };
+    byte[][][][] copy = test_record_array2.test_record_array_Tstr_arrayB_deep_copy(null, 0, source, 1, 0);
+    Assert.Equal(source, copy);
+    Assert.NotSame(source[0][0][1], copy[0][0][1]);
+  }
 }

@@ -441,6 +441,11 @@ public partial class test_record_array2 {
       // before the call.
       mgnat.adalib.array_constructor.type_name = "System.Byte[]";
       _target = (byte[][][][])(object)mgnat.adalib.array_constructor.make_array(dim0, dim1, dim2);
+      int dim3 = tmpp1[0][0].Length;
+      foreach (byte[][][] plane in _target)
+        foreach (byte[][] row in plane)
+          for (int c = 0; c < row.Length; c++)
+            row[c] = new byte[dim3];
     }
     byte[][][][] tmparr = _target;
     byte[][][][] tmparr1 = _source;
