@@ -25,11 +25,11 @@ public class GuitareBoardTests {
 
   [Fact]
   public void chord_draws_one_or_two_chords_and_reports_a_bad_chord() {
-    string[] lines = Lines("CHORD Am7\nCHORD C//G\nCHORD Cxyz\n");
-    Assert.Equal(new[] { "chord Am7 : A C E G ", "chord C : C E G ", "chord G : G B D ", "*** ERROR : bad chord format." }, Text(lines));
+    string[] lines = Lines("CHORD Am7\nCHORD C//G\nCHORD Cxyz\nCHORD Cno5\n");
+    Assert.Equal(new[] { "chord Am7 : A C E G ", "chord C : C E G ", "chord G : G B D ", "*** ERROR : bad chord format.", "chord Cno5 : C E ", "chord G : G B D " }, Text(lines));
     string[] b = Board(lines);
-    Assert.Equal("B   |-C -|---- ---- ---- -E -|---- ---- -G -|---- -A -|---- ---- -C -|---- ", b[2]);
-    Assert.Equal("B  >|-C -|---- -D -|---- -E -|---- ---- -G -|---- ---- ---- -B -|-C -|---- ", b[13]);
+    Assert.Equal("B   |-C -|----|----|----|-E -|----|----|-G -|----|-A -|----|----|-C -|----|", b[2]);
+    Assert.Equal("B  >|-C -|----|-D -|----|-E -|----|----|-G -|----|----|----|-B -|-C -|----|", b[13]);
   }
 
   [Fact]
@@ -37,7 +37,7 @@ public class GuitareBoardTests {
     string[] lines = Lines("CHORD C\nOVERLAY G\nOVERLAY\n");
     Assert.Equal(new[] { "chord C : C E G ", "chord C : C E G ", "chord G : G B D ", "chord C : C E G " }, Text(lines));
     string[] b = Board(lines);
-    Assert.Equal("B  >|-C -|---- -D -|---- -E -|---- ---- -G -|---- ---- ---- -B -|-C -|---- ", b[13]);
+    Assert.Equal("B  >|-C -|----|-D -|----|-E -|----|----|-G -|----|----|----|-B -|-C -|----|", b[13]);
     Assert.Equal(b[2], b[24]);
   }
 
@@ -49,7 +49,7 @@ public class GuitareBoardTests {
     Assert.Equal("*** ERROR : bad note format.", text[1]);
     string[] b = Board(lines);
     Assert.Equal(11, b.Length);
-    Assert.Equal("B   |---- ---- ---- ---- ---- ---- -F#-|---- ---- ---- -Bb-|---- ---- ---- ", b[2]);
+    Assert.Equal("B   |----|----|----|----|----|----|-F#-|----|----|----|-Bb-|----|----|----|", b[2]);
   }
 
   [Fact]
@@ -57,7 +57,7 @@ public class GuitareBoardTests {
     string[] lines = Lines("NOTE E\nTUNE D A D G B E\nTUNE D A\nTUNE\n");
     string[] b = Board(lines);
     string[] lowest = Enumerable.Range(0, b.Length / 11).Select(i => b[i * 11 + 10].Substring(0, 10)).ToArray();
-    Assert.Equal(new[] { "E  >|---- ", "D   |---- ", "D   |---- ", "E  >|---- " }, lowest);
+    Assert.Equal(new[] { "E  >|----|", "D   |----|", "D   |----|", "E  >|----|" }, lowest);
     Assert.Contains("TUNE [<note> ...]", Text(lines));
   }
 
@@ -73,7 +73,7 @@ public class GuitareBoardTests {
     string[] lines = Lines("NOTE C\nMODE MANDOLIN\nMODE UKULELE\n");
     string[] b = Board(lines).Skip(11).ToArray();
     Assert.Equal(new[] { "E ", "  ", "A ", "  ", "D ", "  ", "G " }, b.Select(l => l.Substring(0, 2)));
-    Assert.Equal("G   |---- ---- ---- ---- -C -|---- ---- ---- ---- ---- ---- ---- ---- ---- ", b[6]);
+    Assert.Equal("G   |----|----|----|----|-C -|----|----|----|----|----|----|----|----|----|", b[6]);
     Assert.Contains("MODE GUITAR|MANDOLIN|BANJO", Text(lines));
   }
 

@@ -52,12 +52,14 @@ public class GuitareChordTests {
 
   [Fact]
   public void analyse_chord_names_notes_or_a_fingering_and_reports_a_wrong_count() {
-    string[] lines = Lines("ANALYSE_CHORD C E G\nANALYSE_CHORD x 3 2 0 1 0\nANALYSE_CHORD C\nANALYSE_CHORD 0 2 2\n");
+    string[] lines = Lines("ANALYSE_CHORD C E G\nANALYSE_CHORD x 3 2 0 1 0\nANALYSE_CHORD C\nANALYSE_CHORD 0 2 2\nANALYSE_CHORD C Eb G A Bb B\n");
     Assert.Equal(new[] { "for  the chords names could be :", "          C or Cmaj     ",
       "              > major triad" }, lines.Take(3));
     Assert.Contains("for  (x 3 2 0 1 0) the chords names could be :", lines);
     Assert.Equal(2, Count(lines, "          C or Cmaj     "));
     Assert.Contains("Wrong number of notes. A chord must have between 2 and 7 notes.", lines);
     Assert.Contains("ANALYSE_CHORD <notes>   or   ANALYSE_CHORD <frets>", lines);
+    // Both sevenths and no eleventh: not the m6/7/11 of the table.
+    Assert.DoesNotContain("          Cm6/7/11     ", lines);
   }
 }

@@ -26,8 +26,8 @@ public class GuitareSessionTests {
   [Fact]
   public void pattern_draws_three_notes_a_string_from_the_degree_given() {
     string[] lines = Run.Guitare("SCALE C\nPATTERN 1\nPATTERN 8\nPATTERN 0\nQUIT\n").Lines;
-    Assert.Equal("E   |---- ---- ---- ---- ---- ---- ---- -C -|---- -D -|---- -E -|---- ---- ", lines[22]);
-    Assert.Equal("G   |---- ---- ---- ---- ---- ---- ---- ---- -E -|-F -|---- -G -|---- ---- ", lines[16]);
+    Assert.Equal("E   |----|----|----|----|----|----|----|-C -|----|-D -|----|-E -|----|----|", lines[22]);
+    Assert.Equal("G   |----|----|----|----|----|----|----|----|-E -|-F -|----|-G -|----|----|", lines[16]);
     Assert.Equal("The pattern number can't be larger than the number", lines[23]);
     Assert.Equal("PATTERN <n>", lines[^3]);
   }

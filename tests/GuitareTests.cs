@@ -8,8 +8,8 @@ public class GuitareTests {
   public void scale_c_draws_the_c_major_scale() {
     string[] lines = Run.Guitare("SCALE C\nQUIT\n").Lines;
     Assert.Equal("scale C MAJOR ( 7 notes) : C D E F G A B ", lines[0]);
-    Assert.Equal("E  >|-F -|---- -G -|---- -A -|---- -B -|-C -|---- -D -|---- -E -|-F -|---- ", lines[1]);
-    Assert.Equal("B  >|-C -|---- -D -|---- -E -|-F -|---- -G -|---- -A -|---- -B -|-C -|---- ", lines[3]);
+    Assert.Equal("E  >|-F -|----|-G -|----|-A -|----|-B -|-C -|----|-D -|----|-E -|-F -|----|", lines[1]);
+    Assert.Equal("B  >|-C -|----|-D -|----|-E -|-F -|----|-G -|----|-A -|----|-B -|-C -|----|", lines[3]);
     Assert.Equal(12, lines.Length);
   }
 

@@ -55,7 +55,7 @@ public sealed partial class analyse_chords_pkg
 		// zero-length string, so only the root name is shown, and "maj" is the alternative.
 		table[39] = make_chord(new int[]{3,7,9,2,-1,-1}, "m6/add9", "m6/9", "minor triad plus 6th and 9th");
 		table[40] = make_chord(new int[]{3,7,9,10,-1,-1}, "m6/7", null, "minor triad plus 6th, minor 7th");
-		table[41] = make_chord(new int[]{3,7,9,10,11,-1}, "m6/7/11", null, "minor triad plus 6th and 11th, minor 7th");
+		table[41] = make_chord(new int[]{3,7,9,10,5,-1}, "m6/7/11", null, "minor triad plus 6th and 11th, minor 7th");
 		table[42] = make_chord(new int[]{3,7,10,-1,-1,-1}, "m7", null, "minor triad, minor 7th");
 		table[43] = make_chord(new int[]{3,7,11,-1,-1,-1}, "min/maj7", null, "minor triad, major 7th");
 		table[44] = make_chord(new int[]{4,5,7,10,-1,-1}, "7/add11", "7/11", "major triad, minor 7th, plus 11th");

@@ -24,6 +24,11 @@ public sealed partial class analyse_chords_pkg
                 // cut off halfway and leave the buffer partly set up.
                 system.soft_links_pkg.abort_defer.Invoke();
                 ada.strings.unbounded.unbounded_string.__n7acba2178b7960ab610deea9(si_);
+                // si_ joins the outer chain, which the outer cleanup finalizes on both exit paths.
+                mgnat.adalib.Acc outer = new mgnat.adalib.Acc();
+                outer.all = frame.F497b;
+                system.finalization_implementation_pkg.deep_tag_attach(outer, si_, 1);
+                frame.F497b = (system.finalization_root.root_controlled)outer.all;
             }
             catch (Exception initError)
             {

@@ -208,14 +208,15 @@ public sealed partial class chords_pkg
                     break;
 
                 // A bare "5" outside flat or sharp context is a power chord, so it removes the
-                // third rather than touching the fifth. After "no" the same token removes the
-                // third as well, not the fifth.
+                // third rather than touching the fifth. After "no" it removes the fifth.
                 case tok_n5:
                     switch (state)
                     {
                         case parse_standard:
-                        case parse_sub:
                             chord.scale_state[degree_third] = state_unset;
+                            break;
+                        case parse_sub:
+                            chord.scale_state[degree_fifth] = state_unset;
                             break;
                         case parse_flat:
                             flatter_at(chord.scale_state, degree_fifth, context);

@@ -305,6 +305,12 @@ public sealed partial class commands_pkg {
                 return finished;
             } catch (ada.io_exceptions.data_error E) {
                 system.soft_links_pkg.update_exception((Exception)(E));
+                // The bad name was read from the file: input goes back to standard input and the
+                // file is closed.
+                ada.text_io_pkg.input = ada.text_io_pkg.standard_input();
+                mgnat.adalib.Acc from_0_4 = new mgnat.adalib.Acc();
+                from_0_4.all = from_0_0;
+                ada.text_io_pkg.close(from_0_4);
                 io_pkg.clear_lower();
                 io_pkg.new_line((byte)(1), 1);
                 {

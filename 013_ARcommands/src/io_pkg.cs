@@ -411,8 +411,8 @@ public sealed class io_pkg
                     else
                     {
                         // An unset fret keeps the same 5-character width as "-" + 2-char note +
-                        // "-|".
-                        ada.text_io_pkg.put__4(to_bytes("---- ", 5), 1, 5);
+                        // "-|", fret wall included.
+                        ada.text_io_pkg.put__4(to_bytes("----|", 5), 1, 5);
                     }
                     if (i == stop) break;
                     i = (i + (1));

@@ -322,7 +322,7 @@ public sealed partial class notes_pkg {
             byte[] buffer = system.string_ops_pkg.str_concat_sc(text, 1, text.Length, (byte)32);
             // Copies into.Length bytes, so into must be no longer than the padded image (2 or 3
             // bytes).
-            if (2 > buffer.Length) throw new mgnat.adalib.constraint_error("notes.adb:232");
+            if (into.Length > buffer.Length) throw new mgnat.adalib.constraint_error("notes.adb:232");
             System.Array.Copy(buffer, 0, into, 0, into.Length);
             put__2__clean(frame);
         } catch (System.Exception error) {

@@ -206,7 +206,8 @@ public sealed class positions_io_pkg
             put_B_3__clean(__AR_SL);
          }
       }
-      if (current_indic + 1 < 1 || current_indic + 1 > 8)   throw new constraint_error();
+      // current_indic runs to 9, one past the last slot, when a line of 8 diagrams is full.
+      if (current_indic + 1 < 1 || current_indic + 1 > 9)   throw new constraint_error();
       current_indic = current_indic + 1;
       // Flushing happens only once the slot count passes max_by_line. With the default of 5, the
       // fifth diagram fills slot 5, current_indic becomes 6, and the line is printed.

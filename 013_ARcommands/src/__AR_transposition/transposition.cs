@@ -162,8 +162,8 @@ public sealed class transposition_pkg
           System.Array.Copy(transposeRecord.chords.all, start - transposeRecord.chords.first, rest, 0, rest.Length);
           Int note_read = new Int();
           Int last_read = new Int();
-          // Reads one note name starting at index. last_read is the position of its final
-          // character, which becomes the new index.
+          // Reads one note name starting at index. last_read is the position just after it, which
+          // becomes the new index.
           notes_pkg.get(rest, start, transposeRecord.chords.last, note_read, last_read);
           from_note = note_read.all;
           index = last_read.all;
@@ -183,8 +183,8 @@ public sealed class transposition_pkg
               suffix_length = 0;
             byte[] suffix = new byte[suffix_length];
             System.Array.Copy(transposeRecord.chords.all, index - transposeRecord.chords.first, suffix, 0, suffix.Length);
-            // The suffix is printed including the character at index, which is the last character
-            // of the note already read, and the character at stop.
+            // The suffix is printed from index, the first character after the note, up to and
+            // including the character at stop.
             ada.text_io_pkg.put__4(suffix, index, stop);
             index = stop;
           }
