@@ -6,7 +6,7 @@ using Xunit;
 /// <summary>Text_IO on files, enumeration images and values: parts 005, 007 and 023.</summary>
 public class TextIoTests {
   static readonly string colors = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory,
-    "..", "..", "..", "..", "023_colorio", "color.txt"));
+    "..", "..", "..", "..", "color.txt"));
 
   [Fact]
   public void test_enum_attrib_prints_red_and_takes_lower_case_red() {
