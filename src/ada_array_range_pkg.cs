@@ -143,16 +143,16 @@ public sealed class ada_array_range_pkg {
     bool B22b = false;
     bool B23b = false;
     bool B24b = false;
-    byte[] ba;
+    byte[] restrictions;
     byte[] B1n;
     // Copies exactly 52 bytes, so the literal must stay 52 characters long or the count must
     // change with it.
     GNAT_libc.getBytes("nnvvnnnvnnnnnvvvvvvnnvvnvnnnnnnnnvvnnnnnnvvvnnnnvvnn", 0, 52, B1n = new byte[52], 0);
-    ba = new byte[B1n.Length];
-    Array.Copy(B1n, 0, ba, 0, ba.Length);
+    restrictions = new byte[B1n.Length];
+    Array.Copy(B1n, 0, restrictions, 0, restrictions.Length);
     // Global runtime settings must be in place before the signal handler is installed and before
     // any unit elaborates.
-    GNAT_libc.__gnat_set_globals(-1, -1, (byte) 'b', (byte) ' ', (byte) ' ', (byte) ' ', ba
+    GNAT_libc.__gnat_set_globals(-1, -1, (byte) 'b', (byte) ' ', (byte) ' ', (byte) ' ', restrictions
     , 0, 0, 0);
     // Installs the handler only when none is present, so a repeated adainit does not install it
     // twice.

@@ -28,7 +28,7 @@ using msil_types;
               b = (byte) B1s;
               if (b <= B2s) {
                 while (true) {
-                  y[(int) b] = (byte) (int) 'a';
+                  y[b] = (byte) 'a';
                   // The exit test comes before the increment. Incrementing b at 255 would wrap it
                   // to 0, and a test like "b <= 255" would then never end the loop.
                   if (b >= B2s) {
@@ -48,14 +48,14 @@ using msil_types;
             // make_array reads the element type from this static field, so it has to be set just
             // before the call.
             array_constructor.type_name = "System.Int32";
-            int[][] z = (int[][]) (object) array_constructor.make_array(B3s, B4s);
+            int[][] z = (int[][]) array_constructor.make_array(B3s, B4s);
             int B5s = 0;
             int c;
             byte B6s = 255;
               c = (byte) B5s;
               if (c <= B6s) {
                 while (true) {
-                  text_io_pkg.put__2((byte) (sbyte) ((int)y[(int) c]));
+                  text_io_pkg.put__2(y[c]);
                   if (c >= B6s) {
                     break;
                   }
@@ -73,21 +73,18 @@ using msil_types;
               return null;
             }
             int[][] _target2;
-            if ((_target2 = _target) == (int[][]) null) {
-              int[][] take_exp;
-              int take_exp2;
-                take_exp2 = (take_exp = _source).GetLength(0);
-                int B7s = take_exp2;
+            if ((_target2 = _target) == null) {
+                int B7s = _source.GetLength(0);
                 // The row length comes from the first row only, so every row is taken to be that
                 // length.
-                int B8s = ((int[]) take_exp[0]).GetLength(0);
+                int B8s = _source[0].GetLength(0);
                 array_constructor.type_name = "int32";
-                _target2 = (int[][]) (object) array_constructor.make_array(B7s, B8s);
+                _target2 = (int[][]) array_constructor.make_array(B7s, B8s);
             }
-            for (int take_exp4 = 0, take_exp7 = _target2.Length; take_exp4 != take_exp7; take_exp4++) {
+            for (int row = 0, rows = _target2.Length; row != rows; row++) {
               // The number of elements copied per row is the target row's length. A source row
               // shorter than that makes Array.Copy throw.
-              Array.Copy(_source[take_exp4], 0, _target2[take_exp4], 0, ((int[])_target2[take_exp4]).GetLength(0));
+              Array.Copy(_source[row], 0, _target2[row], 0, _target2[row].GetLength(0));
             }
             return _target2;
           }
