@@ -35,8 +35,7 @@ public class test_generic_enum_main {
         valuesView[0] = 1;
         valuesView[1] = 5;
         values = valueArray;
-        int initialY = 0;
-        frame.test_generic_enum_main_new_bla_y = initialY;
+        frame.test_generic_enum_main_new_bla_y = 0;
         // Sets y to 0 again through the nested procedure, covering the static-link path after the
         // direct assignment.
         new_bla_bob(0, frame);
