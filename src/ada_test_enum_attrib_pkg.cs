@@ -170,11 +170,11 @@ public sealed class ada_test_enum_attrib_pkg {
         int start = offset;
         byte[] buffer = new byte[length];
         restrictionsCopy = buffer;
-        System.Array.Copy((System.Array)source, start, (System.Array)buffer, 0, restrictionsCopy.Length);
+        System.Array.Copy(source, start, buffer, 0, restrictionsCopy.Length);
         restrictions = restrictionsCopy;
         // Global settings and restrictions are installed before any package starts, and so before
         // any package code could read them.
-        mgnat.adalib.GNAT_libc.__gnat_set_globals(-1, -1, (byte)98, (byte)32, (byte)32, (byte)32, restrictions, 0, 0, 0);
+        mgnat.adalib.GNAT_libc.__gnat_set_globals(-1, -1, 98, 32, 32, 32, restrictions, 0, 0, 0);
         // The handler is installed only when none is installed yet, so repeated start-up does not
         // install it twice.
         if (mgnat.adalib.GNAT_libc.__gnat_handler_installed == 0) mgnat.adalib.GNAT_libc.__gnat_install_handler();

@@ -30,7 +30,7 @@ public class test_enum_attrib {
             int start = offset;
             byte[] buffer = new byte[length];
             namesCopy = buffer;
-            System.Array.Copy((System.Array)source, start, (System.Array)buffer, 0, namesCopy.Length);
+            System.Array.Copy(source, start, buffer, 0, namesCopy.Length);
             names = namesCopy;
             // Names table offsets are 1-based starts in "REDGREENBLUE": RED is 1..3, GREEN is
             // 4..8, BLUE is 9..12. The last entry, 13, is one past the end, so each name runs from
@@ -44,7 +44,7 @@ public class test_enum_attrib {
             indexes = table;
             value = 0;
             // Position 0 with names bounds 1..12 selects the text from offset 1 to offset 3.
-            byte[] image = system.img_enum_pkg.image_enumeration_8(0, names, 1, 12, (object)indexes);
+            byte[] image = system.img_enum_pkg.image_enumeration_8(0, names, 1, 12, indexes);
             int imageLength = image.Length;
             first = 1;
             last = imageLength;
@@ -59,15 +59,15 @@ public class test_enum_attrib {
             input = new byte[3];
             // The names table holds uppercase text, while this input is lowercase.
             mgnat.adalib.GNAT_libc.getBytes("red", 0, 3, input, 0);
-            value = system.val_enum_pkg.value_enumeration_8(valueNames, namesFirst, namesLast, (object)valueIndexes, lastPos, input, 1, 3);
+            value = system.val_enum_pkg.value_enumeration_8(valueNames, namesFirst, namesLast, valueIndexes, lastPos, input, 1, 3);
             _clean(frame);
         } catch (System.Exception ex) {
             // The exception is recorded and the occurrence is saved before _clean runs, so cleanup
             // cannot replace the occurrence that gets re-raised.
-            system.soft_links_pkg.update_exception.Invoke((object)ex);
+            system.soft_links_pkg.update_exception.Invoke(ex);
             occurrence = null;
             saved = new mgnat.adalib.Acc();
-            ada.exceptions_pkg.save_occurrence(saved, (object)system.soft_links_pkg.get_current_excep.Invoke().all);
+            ada.exceptions_pkg.save_occurrence(saved, system.soft_links_pkg.get_current_excep.Invoke().all);
             occurrence = saved.all;
             _clean(frame);
             mgnat.adalib.GNAT_libc.reraise_occurrence_no_defer(occurrence);
