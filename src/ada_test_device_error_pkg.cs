@@ -154,7 +154,7 @@ public sealed class ada_test_device_error_pkg {
     restrictions = restrictions_copy;
     // Global settings and the restriction table go to the runtime before any unit elaborates, so
     // unit code sees them from its first step.
-    mgnat.adalib.GNAT_libc.__gnat_set_globals((sbyte)(-1), (sbyte)(-1), 98, 32, 32, 32, restrictions, 0, 0, 0);
+    mgnat.adalib.GNAT_libc.__gnat_set_globals(-1, -1, 98, 32, 32, 32, restrictions, 0, 0, 0);
     // The handler is installed only once per process, even if adainit is called again.
     if (mgnat.adalib.GNAT_libc.__gnat_handler_installed==0) mgnat.adalib.GNAT_libc.__gnat_install_handler();
     if ((ada_done^true)!=false) {
