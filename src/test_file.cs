@@ -406,20 +406,20 @@ public class test_file
       byte[] buffer;
       __AR_test_file_class __AR_SL = new __AR_test_file_class();
       file = null;
-      item = (byte)(sbyte)0;
+      item = 0;
       // create, close and open receive the file through an Acc wrapper and may replace it there,
       // so file is read back from file_ref.all after each call.
       file_ref = new Acc();
       file_ref.all = file;
       Acc create_ref = file_ref;
-      int create_mode = (int)2;
+      int create_mode = 2;
       buffer = new byte[4];
       GNAT_libc.getBytes
       ( new char[4]
       {'b', 'l', 'a', 'h'}, 0, 4, buffer, 0);
       byte[] create_name = buffer;
-      int create_first = (int)1;
-      int create_last = (int)4;
+      int create_first = 1;
+      int create_last = 4;
       buffer = new byte[0];
       // The empty buffer with bounds 1..0 is an empty string of length zero.
       ada.text_io_pkg.create(create_ref, create_mode, create_name, create_first, create_last, buffer, 1, 0);
@@ -434,8 +434,8 @@ public class test_file
          {
          name_alloc = new mgnat.adalib.standard.access_string();
          byte[] raw_name = ada.text_io_pkg.name(file);
-         int raw_length = (int)raw_name.Length;
-         lo = (int)1;
+         int raw_length = raw_name.Length;
+         lo = 1;
          hi = raw_length;
          int lo_saved = lo;
          int hi_saved = hi;
@@ -461,14 +461,14 @@ public class test_file
          ( new char[7]
          {'N', 'a', 'm', 'e', ' ', '=', ' '}, 0, 7, buffer, 0);
          byte[] header = system.string_ops_pkg.str_concat(buffer, 1, 7, name_chars, name_first, name_last);
-         int header_length = (int)header.Length;
-         lo = (int)1;
+         int header_length = header.Length;
+         lo = 1;
          hi = header_length;
          ada.text_io_pkg.put_line__2(header, lo, hi);
          // The range 0..255 is inclusive, so exactly 256 bytes are written.
-         int start = (int)0;
+         int start = 0;
          int code;
-         int limit = (int)255;
+         int limit = 255;
          code = start;
          // The guard skips the loop when the range is empty. The break at the limit stops before
          // code is incremented past 255.
@@ -478,7 +478,7 @@ public class test_file
             if (code >= limit) {
                break;
             }
-            code = (int)(code + 1);
+            code = code + 1;
          }
          while(true);
          // A fresh wrapper is made because file_ref may still hold the value that create stored in
@@ -490,7 +490,7 @@ public class test_file
          file_ref = new Acc();
          file_ref.all = file;
          Acc open_ref = file_ref;
-         int open_mode = (int)0;
+         int open_mode = 0;
          // Reopening reuses the name read before close, so the same file is opened again for
          // reading.
          byte[] open_name = name_chars;
@@ -502,9 +502,8 @@ public class test_file
          // The loop ends only when end_of_file reports true. A get that meets text it cannot read
          // throws, and the outer handler then passes the error on.
          while (!(ada.text_io_pkg.end_of_file(file))) {
-            ada.text_io.text_afcb input = (ada.text_io.text_afcb)file;
             Int value = new Int();
-            ada.text_io_pkg.get(input, value);
+            ada.text_io_pkg.get(file, value);
             // The cast keeps only the low 8 bits, for example 300 becomes 44 and -1 becomes 255.
             item = (byte)value.all;
             try
@@ -514,17 +513,17 @@ public class test_file
                ( new char[11]
                {'c', 'h', 'a', 'r', 'a', 'c', 't', 'e', 'r', ' ', ':'}, 0, 11, buffer, 0);
                byte[] label = buffer;
-               int label_first = (int)1;
-               int label_last = (int)11;
+               int label_first = 1;
+               int label_last = 11;
                // The image is built from the truncated byte, so every printed value lies in
                // 0..255.
-               byte[] image = system.img_int_pkg.image_integer((int)(long)(int)item);
-               int image_length = (int)image.Length;
-               lo = (int)1;
+               byte[] image = system.img_int_pkg.image_integer(item);
+               int image_length = image.Length;
+               lo = 1;
                hi = image_length;
                byte[] line = system.string_ops_pkg.str_concat(label, label_first, label_last, image, lo, hi);
-               int line_length = (int)line.Length;
-               lo = (int)1;
+               int line_length = line.Length;
+               lo = 1;
                hi = line_length;
                ada.text_io_pkg.put_line__2(line, lo, hi);
                }
@@ -533,13 +532,13 @@ public class test_file
                   // The handler records the exception, saves the occurrence, runs the block
                   // cleanup and then re-raises. The error therefore still leaves run, but only
                   // after cleanup.
-                  Exception ex = (Exception)inner_ex;
+                  Exception ex = inner_ex;
                   system.soft_links_pkg.update_exception(ex);
                   object occurrence = null;
                   file_ref = new Acc();
                   // file_ref is reused only as a holder for the saved occurrence. The file itself
                   // was already read out of it.
-                  ada.exceptions_pkg.save_occurrence(file_ref, (object)system.soft_links_pkg.get_current_excep().all);
+                  ada.exceptions_pkg.save_occurrence(file_ref, system.soft_links_pkg.get_current_excep().all);
                   occurrence = file_ref.all;
                //--  BEGIN Cleanup for handler
 
@@ -560,11 +559,11 @@ public class test_file
          }
       catch (Exception outer_ex)
             {
-            Exception ex = (Exception)outer_ex;
+            Exception ex = outer_ex;
             system.soft_links_pkg.update_exception(ex);
             object occurrence = null;
             file_ref = new Acc();
-            ada.exceptions_pkg.save_occurrence(file_ref, (object)system.soft_links_pkg.get_current_excep().all);
+            ada.exceptions_pkg.save_occurrence(file_ref, system.soft_links_pkg.get_current_excep().all);
             occurrence = file_ref.all;
          //--  BEGIN Cleanup for handler
 
