@@ -5,7 +5,7 @@ public partial class test_array_bounds2 {
 	/// Calls fred directly and through a larry pointer, once with a 1-based string and once with
 	/// its slice 3 .. 5, whose bounds travel beside the array.
 	/// </summary>
-	public static void a() {
+	public static void run() {
 		__AR_test_array_bounds_class TB_d = new __AR_test_array_bounds_class();
 		test_array_bounds.larry TP_p = new test_array_bounds_larry_test_array_bounds_fred_test_array_bounds_adb0() { _static_link = TB_d };
 

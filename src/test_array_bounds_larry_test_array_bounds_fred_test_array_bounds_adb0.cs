@@ -2,7 +2,7 @@ using System;
 using mgnat.adalib;
 
 /// <summary>
-/// Pointer to the nested fred. _static_link is the frame of a that fred is called with.
+/// Pointer to the nested fred. _static_link is the frame of run that fred is called with.
 /// </summary>
 [Serializable]
 public class test_array_bounds_larry_test_array_bounds_fred_test_array_bounds_adb0 : test_array_bounds.larry {

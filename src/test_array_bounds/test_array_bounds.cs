@@ -45,7 +45,7 @@ public partial class test_array_bounds2 {
 //
 // Adamain
 //
-			a();
+			run();
 
 //
 // Adafinal
