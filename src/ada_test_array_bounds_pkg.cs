@@ -54,122 +54,122 @@ public sealed class ada_test_array_bounds_pkg {
 	/// (_elabs) and body (_elabb) run is kept as listed.
 	/// </summary>
 	public static void adainit() {
-		// u is the "done" value; each flag from b to k starts false and is set after its package's
-		// body has run.
-		bool u = true;
-		bool b = false;
-		bool c = false;
-		bool d = false;
-		bool e = false;
-		bool f = false;
-		bool g = false;
-		bool h = false;
-		bool i = false;
-		bool j = false;
-		bool k = false;
-		Byte[] l, m;
+		// done is the value a flag takes once its package's body has run; each flag below starts
+		// false.
+		bool done = true;
+		bool ada_elab = false;
+		bool system_elab = false;
+		bool exceptions_elab = false;
+		bool parameters_elab = false;
+		bool secondary_stack_elab = false;
+		bool standard_library_elab = false;
+		bool storage_elements_elab = false;
+		bool stack_checking_elab = false;
+		bool soft_links_elab = false;
+		bool memory_elab = false;
+		Byte[] restrictions, copy;
 		// Copies the 56-character flag string into a fresh byte array of the same length, which is
 		// then handed to __gnat_set_globals.
-		Byte[] n = new Byte[56];
-		mgnat.adalib.GNAT_libc.getBytes("nnvvnnnnnnnnnnnnvnvnnnvnnnvnnnnnnnnnnvnnnnnnnvnnnnnnvvnv", 0, 56, n, 0);
-		Byte[] q = n;
-		int r = n.Length;
-		int o = 0;
-		int p = r;
-		int s = o;
-		Byte[] t = new Byte[p];
-		m = t;
-		Array.Copy(q, s, t, 0, m.Length);
-		l = m;
-		mgnat.adalib.GNAT_libc.__gnat_set_globals(-1, -1, (Byte) 98, (Byte) 32, (Byte) 32, (Byte) 32, l, 0, 0, 0);
+		Byte[] buffer = new Byte[56];
+		mgnat.adalib.GNAT_libc.getBytes("nnvvnnnnnnnnnnnnvnvnnnvnnnvnnnnnnnnnnvnnnnnnnvnnnnnnvvnv", 0, 56, buffer, 0);
+		Byte[] source = buffer;
+		int source_length = buffer.Length;
+		int first = 0;
+		int length = source_length;
+		int offset = first;
+		Byte[] target = new Byte[length];
+		copy = target;
+		Array.Copy(source, offset, target, 0, copy.Length);
+		restrictions = copy;
+		mgnat.adalib.GNAT_libc.__gnat_set_globals(-1, -1, (Byte) 98, (Byte) 32, (Byte) 32, (Byte) 32, restrictions, 0, 0, 0);
 
 		// Installs the runtime handler at most once, as guarded by __gnat_handler_installed.
 		if (mgnat.adalib.GNAT_libc.__gnat_handler_installed == 0) mgnat.adalib.GNAT_libc.__gnat_install_handler();
 
-		if (0 == (b ? 1 : 0)) /* not elabed */
+		if (0 == (ada_elab ? 1 : 0)) /* not elabed */
 		{
 			ada_pkg._elabs();
-			b = true;
+			ada_elab = true;
 		}
-		if (0 == (c ? 1 : 0)) /* not elabed */
+		if (0 == (system_elab ? 1 : 0)) /* not elabed */
 		{
 			system_pkg._elabs();
-			c = true;
+			system_elab = true;
 		}
 
 		// The ada.exceptions spec runs here, but its body waits until soft_links, secondary_stack,
 		// parameters and stack_checking have been elaborated.
-		if (d != u)
+		if (exceptions_elab != done)
 			ada.exceptions_pkg._elabs();
 
-		if (e != u)
+		if (parameters_elab != done)
 			system.parameters_pkg._elabs();
 
-		if (e != u) /* not elabed */
+		if (parameters_elab != done) /* not elabed */
 		{
 			system.parameters_pkg._elabb();
-			e = true;
+			parameters_elab = true;
 		}
 
-		if (f != u)
+		if (secondary_stack_elab != done)
 			system.secondary_stack_pkg._elabs();
 
-		if (f != u) /* not elabed */
+		if (secondary_stack_elab != done) /* not elabed */
 		{
 			system.secondary_stack_pkg._elabb();
-			f = true;
+			secondary_stack_elab = true;
 		}
 
-		if (g != u)
+		if (standard_library_elab != done)
 			system.standard_library_pkg._elabs();
 
-		if (h != u)
+		if (storage_elements_elab != done)
 			system.storage_elements_pkg._elabs();
 
-		if (h != u) /* not elabed */
+		if (storage_elements_elab != done) /* not elabed */
 		{
 			system.storage_elements_pkg._elabb();
-			h = true;
+			storage_elements_elab = true;
 		}
 
-		if (i != u)
+		if (stack_checking_elab != done)
 			system.stack_checking_pkg._elabs();
 
-		if (i != u) /* not elabed */
+		if (stack_checking_elab != done) /* not elabed */
 		{
 			system.stack_checking_pkg._elabb();
-			i = true;
+			stack_checking_elab = true;
 		}
 
-		if (j != u)
+		if (soft_links_elab != done)
 			system.soft_links_pkg._elabs();
 
-		if (j != u) /* not elabed */
+		if (soft_links_elab != done) /* not elabed */
 		{
 			system.soft_links_pkg._elabb();
-			j = true;
+			soft_links_elab = true;
 		}
 
-		if (d != u) /* not elabed */
+		if (exceptions_elab != done) /* not elabed */
 		{
 			ada.exceptions_pkg._elabb();
-			d = true;
+			exceptions_elab = true;
 		}
 
-		if (k != u)
+		if (memory_elab != done)
 			system.memory_pkg._elabs();
 
-		if (k != u) /* not elabed */
+		if (memory_elab != done) /* not elabed */
 		{
 			system.memory_pkg._elabb();
-			k = true;
+			memory_elab = true;
 		}
 
 		// The standard_library body runs last, after memory, although its spec ran much earlier.
-		if (g != u) /* not elabed */
+		if (standard_library_elab != done) /* not elabed */
 		{
 			system.standard_library_pkg._elabb();
-			g = true;
+			standard_library_elab = true;
 		}
 	}
 	public static void _elabb() {
