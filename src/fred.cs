@@ -8,7 +8,7 @@ public class fred {
 
   public static void _elabb() {}
 
-  public static void a() {
+  public static void run() {
     float my_float = 0.0F;
 
     my_float = 5.0F;
@@ -22,7 +22,7 @@ public class fred {
 
     ada_fred_pkg.adainit();
 
-    fred.a();
+    fred.run();
 
     ada_fred_pkg.adafinal();
   }
