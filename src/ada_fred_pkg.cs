@@ -74,117 +74,117 @@ public sealed class ada_fred_pkg {
   public static void adafinal() {}
 
   public static void adainit() {
-    bool v = true;
+    bool done = true;
 
-    bool b = false;
+    bool ada_elab = false;
 
-    bool c = false;
+    bool system_elab = false;
 
-    bool d = false;
+    bool exceptions_elab = false;
 
-    bool e = false;
+    bool parameters_elab = false;
 
-    bool f = false;
+    bool secondary_stack_elab = false;
 
-    bool g = false;
+    bool standard_library_elab = false;
 
-    bool h = false;
+    bool storage_elements_elab = false;
 
-    bool i = false;
+    bool stack_checking_elab = false;
 
-    bool j = false;
+    bool soft_links_elab = false;
 
-    bool k = false;
+    bool memory_elab = false;
 
-    bool l = false;
+    bool my_types_elab = false;
 
-    byte[] m = new byte[56];
+    byte[] restrictions = new byte[56];
 
-    // Copies exactly 56 bytes of the flag string into m; the string length must stay at 56 to
-    // match the array and the count.
-    GNAT_libc.getBytes("nnvvnnnnnnnnnnnnvnvvnnnnnnvnnnnnnnnnnvnnnnnnnnnnnnnnvvnv", 0, 56, m, 0);
+    // Copies exactly 56 bytes of the flag string into restrictions; the string length must stay at
+    // 56 to match the array and the count.
+    GNAT_libc.getBytes("nnvvnnnnnnnnnnnnvnvvnnnnnnvnnnnnnnnnnvnnnnnnnnnnnnnnvvnv", 0, 56, restrictions, 0);
 
-    // Takes the flag bytes in m, so getBytes must run before this call.
-    GNAT_libc.__gnat_set_globals((int) -1, (int) -1, (byte) 98, (byte) 32, (byte) 32, (byte) 32, m, (int) 0, (int) 0, (int) 0);
+    // Takes the flag bytes in restrictions, so getBytes must run before this call.
+    GNAT_libc.__gnat_set_globals(-1, -1, (byte) 98, (byte) 32, (byte) 32, (byte) 32, restrictions, 0, 0, 0);
 
     // Installs the handler only once, because it checks the installed flag first.
-    if ((int) GNAT_libc.__gnat_handler_installed == 0) GNAT_libc.__gnat_install_handler();
+    if (GNAT_libc.__gnat_handler_installed == 0) GNAT_libc.__gnat_install_handler();
 
-    if (!b) {
+    if (!ada_elab) {
       ada_pkg._elabs();
-      b = v;
+      ada_elab = done;
     }
 
-    if (!c) {
+    if (!system_elab) {
       system_pkg._elabs();
-      c = v;
+      system_elab = done;
     }
 
-    // The d ^ v test is true while d is false, so the spec runs now and the body waits until
-    // later.
-    if (d ^ v) ada.exceptions_pkg._elabs();
+    // The exceptions_elab ^ done test is true while exceptions_elab is false, so the spec runs now
+    // and the body waits until later.
+    if (exceptions_elab ^ done) ada.exceptions_pkg._elabs();
 
-    if (e ^ v) system.parameters_pkg._elabs();
+    if (parameters_elab ^ done) system.parameters_pkg._elabs();
 
-    if (e ^ v) {
+    if (parameters_elab ^ done) {
       system.parameters_pkg._elabb();
-      e = v;
+      parameters_elab = done;
     }
 
-    if (f ^ v) system.secondary_stack_pkg._elabs();
+    if (secondary_stack_elab ^ done) system.secondary_stack_pkg._elabs();
 
-    if (f ^ v) {
+    if (secondary_stack_elab ^ done) {
       system.secondary_stack_pkg._elabb();
-      f = v;
+      secondary_stack_elab = done;
     }
 
-    if (g ^ v) system.standard_library_pkg._elabs();
+    if (standard_library_elab ^ done) system.standard_library_pkg._elabs();
 
-    if (h ^ v) system.storage_elements_pkg._elabs();
+    if (storage_elements_elab ^ done) system.storage_elements_pkg._elabs();
 
-    if (h ^ v) {
+    if (storage_elements_elab ^ done) {
       system.storage_elements_pkg._elabb();
-      h = v;
+      storage_elements_elab = done;
     }
 
-    if (i ^ v) system.stack_checking_pkg._elabs();
+    if (stack_checking_elab ^ done) system.stack_checking_pkg._elabs();
 
-    if (i ^ v) {
+    if (stack_checking_elab ^ done) {
       system.stack_checking_pkg._elabb();
-      i = v;
+      stack_checking_elab = done;
     }
 
-    if (j ^ v) system.soft_links_pkg._elabs();
+    if (soft_links_elab ^ done) system.soft_links_pkg._elabs();
 
-    if (j ^ v) {
+    if (soft_links_elab ^ done) {
       system.soft_links_pkg._elabb();
-      j = v;
+      soft_links_elab = done;
     }
 
     // The exceptions body runs only after the parameters, secondary stack, storage elements, stack
     // checking and soft links units are elaborated, so this call must stay after them.
-    if (d ^ v) {
+    if (exceptions_elab ^ done) {
       ada.exceptions_pkg._elabb();
-      d = v;
+      exceptions_elab = done;
     }
 
-    if (k ^ v) system.memory_pkg._elabs();
+    if (memory_elab ^ done) system.memory_pkg._elabs();
 
-    if (k ^ v) {
+    if (memory_elab ^ done) {
       system.memory_pkg._elabb();
-      k = v;
+      memory_elab = done;
     }
 
     // The standard library body runs last among the runtime units, after memory.
-    if (g ^ v) {
+    if (standard_library_elab ^ done) {
       system.standard_library_pkg._elabb();
-      g = v;
+      standard_library_elab = done;
     }
 
-    if (l ^ v) {
+    if (my_types_elab ^ done) {
       // my_types has only a spec, so there is no body call after it.
       my_types_pkg._elabs();
-      l = v;
+      my_types_elab = done;
     }
   }
 
