@@ -60,10 +60,9 @@ using mgnat.adalib;
     }
     
     /// <summary>
-    /// Finalization does no work here; the exception local is never used.
+    /// Finalization does no work here.
     /// </summary>
     public static void adafinal () {
-        System.Exception E = null;
     }
     
     public static void adainit () {
@@ -170,6 +169,5 @@ using mgnat.adalib;
     }
     
     public static void _elabb () {
-        System.Exception E = null;
     }
 }
