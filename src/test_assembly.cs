@@ -313,7 +313,6 @@ public sealed class ada_test_assembly_pkg {
             mssyst.globalization_pkg._elabs();
             ab = true;
         }
-        System.Exception ua;
     }
     public static void _elabb() {
     }
