@@ -1013,8 +1013,8 @@ namespace __AR_ternary_tree
     {
         // Local declarations 
 
-        public int R20b;
-        public int R21b;
+        public int word__first;
+        public int word__last;
         public byte [] word;
         public byte [] item;
         public int item__first;

@@ -338,8 +338,8 @@ public sealed class ternary_tree_pkg
             // 0-valued end-of-word nodes, so reaching the end of the word and reaching the end of
             // a stored word can be compared.
             terminated = string_ops_pkg.str_concat_sc(item, item__first, item__last, (byte)0);
-            // The working copy is indexed from 1 to its length, so R20b is 1 and R21b is the index
-            // of the terminator. For "cat", the range is 1..4 and word[4] is 0.
+            // The working copy is indexed from 1 to its length, so word__first is 1 and word__last is
+            // the index of the terminator. For "cat", the range is 1..4 and word[4] is 0.
             word.last = terminated.Length;
             word.first = 1;
             word.all = terminated;
@@ -363,14 +363,14 @@ public sealed class ternary_tree_pkg
 
             // The recursive walk reads the terminated word, its bounds and the original item
             // through this shared record, instead of taking them as parameters.
-            __AR_SL.R20b = word_first;
-            __AR_SL.R21b = word_last;
+            __AR_SL.word__first = word_first;
+            __AR_SL.word__last = word_last;
             __AR_SL.word = word_copy;
             __AR_SL.item = item;
             __AR_SL.item__first = item__first;
             __AR_SL.item__last = item__last;
 
-            start = __AR_SL.R20b;
+            start = __AR_SL.word__first;
             if (start < 0)
                 throw new constraint_error();
 
@@ -385,7 +385,7 @@ public sealed class ternary_tree_pkg
             object saved = null;
             Acc occurrence;
             occurrence = new Acc();
-            exceptions_pkg.save_occurrence(occurrence, (object)soft_links_pkg.get_current_excep().all);
+            exceptions_pkg.save_occurrence(occurrence, soft_links_pkg.get_current_excep().all);
             saved = occurrence.all;
             ternary_tree_pkg.enumerate_suggestions__clean(__AR_SL);
             GNAT_libc.reraise_occurrence_no_defer(saved);
@@ -436,7 +436,7 @@ public sealed class ternary_tree_pkg
                 return;
             }
 
-            if (!(start >= __AR_SL.R20b && start <= __AR_SL.R21b))
+            if (!(start >= __AR_SL.word__first && start <= __AR_SL.word__last))
                 throw new constraint_error("ternary_tree.adb:163");
 
             if (tree == null)
@@ -445,7 +445,7 @@ public sealed class ternary_tree_pkg
             if (tree == null)
                 throw new constraint_error("ternary_tree.adb:163");
 
-            if (distance > 0 || __AR_SL.word[start - __AR_SL.R20b] < tree.item)
+            if (distance > 0 || __AR_SL.word[start - __AR_SL.word__first] < tree.item)
             {
                 if (tree == null)
                     throw new constraint_error("ternary_tree.adb:165");
@@ -467,7 +467,7 @@ public sealed class ternary_tree_pkg
             // deletion at 2. For "cat" with start 2, the gap is 4 − 2 = 2 and the cost is 4.
             if (tree.item == 0)
             {
-                gap = (long)__AR_SL.R21b - start;
+                gap = (long)__AR_SL.word__last - start;
                 if (gap < int.MinValue || gap > int.MaxValue)
                     throw new constraint_error("ternary_tree.adb:174");
 
@@ -501,12 +501,12 @@ public sealed class ternary_tree_pkg
                 if (tree == null)
                     throw new constraint_error("ternary_tree.adb:181");
 
-                if (!(start >= __AR_SL.R20b && start <= __AR_SL.R21b))
+                if (!(start >= __AR_SL.word__first && start <= __AR_SL.word__last))
                     throw new constraint_error("ternary_tree.adb:181");
 
                 // A matching character consumes one byte from both the word and the tree at no
                 // cost, and extends the suggestion with it.
-                if (tree.item == __AR_SL.word[start - __AR_SL.R20b])
+                if (tree.item == __AR_SL.word[start - __AR_SL.word__first])
                 {
                     if (tree == null)
                         throw new constraint_error("ternary_tree.adb:183");
@@ -524,7 +524,7 @@ public sealed class ternary_tree_pkg
                     if (next_start > int.MaxValue)
                         throw new constraint_error("ternary_tree.adb:186");
 
-                    extended = string_ops_pkg.str_concat_sc(suggestion, suggestion__first, suggestion__last, (byte)tree.item);
+                    extended = string_ops_pkg.str_concat_sc(suggestion, suggestion__first, suggestion__last, tree.item);
                     ternary_tree_pkg.enumerate_suggestions_enumerate_recursive(tree.m_ptr, (int)next_start, extended, 1, extended.Length, distance, callback, __AR_SL);
                 }
                 else
@@ -543,19 +543,19 @@ public sealed class ternary_tree_pkg
 
                     // Insertion: the tree character is added to the suggestion without consuming a
                     // word character, for a cost of 2.
-                    extended = string_ops_pkg.str_concat_sc(suggestion, suggestion__first, suggestion__last, (byte)tree.item);
+                    extended = string_ops_pkg.str_concat_sc(suggestion, suggestion__first, suggestion__last, tree.item);
                     new_distance = distance - 2L;
                     if (new_distance < int.MinValue)
                         throw new constraint_error("ternary_tree.adb:193");
 
                     ternary_tree_pkg.enumerate_suggestions_enumerate_recursive(tree.m_ptr, start, extended, 1, extended.Length, (int)new_distance, callback, __AR_SL);
 
-                    if (!(start >= __AR_SL.R20b && start <= __AR_SL.R21b))
+                    if (!(start >= __AR_SL.word__first && start <= __AR_SL.word__last))
                         throw new constraint_error("ternary_tree.adb:196");
 
                     // Substitution and deletion both consume a word character. They are skipped
-                    // when start is on the terminator, so the index never passes R21b.
-                    if (__AR_SL.word[start - __AR_SL.R20b] != 0)
+                    // when start is on the terminator, so the index never passes word__last.
+                    if (__AR_SL.word[start - __AR_SL.word__first] != 0)
                     {
                         if (tree == null)
                             throw new constraint_error("ternary_tree.adb:199");
@@ -573,7 +573,7 @@ public sealed class ternary_tree_pkg
                         if (next_start > int.MaxValue)
                             throw new constraint_error("ternary_tree.adb:202");
 
-                        extended = string_ops_pkg.str_concat_sc(suggestion, suggestion__first, suggestion__last, (byte)tree.item);
+                        extended = string_ops_pkg.str_concat_sc(suggestion, suggestion__first, suggestion__last, tree.item);
                         // Substitution: the tree character replaces the word character, for a cost
                         // of 1.
                         new_distance = distance - 1L;
@@ -597,7 +597,7 @@ public sealed class ternary_tree_pkg
                 }
             }
 
-            if (!(start >= __AR_SL.R20b && start <= __AR_SL.R21b))
+            if (!(start >= __AR_SL.word__first && start <= __AR_SL.word__last))
                 throw new constraint_error("ternary_tree.adb:215");
 
             if (tree == null)
@@ -608,7 +608,7 @@ public sealed class ternary_tree_pkg
 
             // The right subtree is searched after the middle one. Suggestions therefore reach the
             // callback in the tree's order: left, then middle, then right.
-            if (distance > 0 || __AR_SL.word[start - __AR_SL.R20b] > tree.item)
+            if (distance > 0 || __AR_SL.word[start - __AR_SL.word__first] > tree.item)
             {
                 if (tree == null)
                     throw new constraint_error("ternary_tree.adb:217");
@@ -627,7 +627,7 @@ public sealed class ternary_tree_pkg
             object saved = null;
             Acc occurrence;
             occurrence = new Acc();
-            exceptions_pkg.save_occurrence(occurrence, (object)soft_links_pkg.get_current_excep().all);
+            exceptions_pkg.save_occurrence(occurrence, soft_links_pkg.get_current_excep().all);
             saved = occurrence.all;
             ternary_tree_pkg.enumerate_suggestions_enumerate_recursive__clean(__AR_SL_e);
             GNAT_libc.reraise_occurrence_no_defer(saved);
