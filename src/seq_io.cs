@@ -289,7 +289,7 @@ public sealed class ada_seq_io_pkg {
 }
 
 /// <summary>
-/// Activation record type. One instance is created per call of a() and passed to every Boolean_IO
+/// Activation record type. One instance is created per call of run() and passed to every Boolean_IO
 /// routine.
 /// </summary>
 [Serializable]
@@ -307,7 +307,7 @@ public class seq_io {
   /* *********************** Subprogram bodies. *********************** */
 
   //   procedure Seq_IO;
-  public static void a() {
+  public static void run() {
 
     // The three tables below use counts of 26, 4 and 3 entries.
     byte[] forms = (new byte[] {73,78,95,70,73,76,69,79,85,84,95,70,73,76,69,65,80,
@@ -600,14 +600,14 @@ public class seq_io {
 
   /// <summary>
   /// Entry point. The argument vector and command name are stored before adainit so the runtime
-  /// sees them while it elaborates, and adainit must finish before a() uses any sequential I/O
+  /// sees them while it elaborates, and adainit must finish before run() uses any sequential I/O
   /// package.
   /// </summary>
   public static void main(String[] args) {
     GNAT_libc.gnat_argv = args;
     GNAT_libc.command_name = "seq_io";
     ada_seq_io_pkg.adainit();
-    a();
+    run();
     ada_seq_io_pkg.adafinal();
   }
 }
