@@ -121,178 +121,169 @@
     /// before adafinal.
     /// </summary>
     public static void adainit() {
-       bool ai = true;
-       bool b = false;
-       bool c = false;
-       bool d = false;
-       bool e = false;
-       bool f = false;
-       bool g = false;
-       bool h = false;
-       bool i = false;
-       bool j = false;
-       bool k = false;
-       bool l = false;
-       bool m = false;
-       bool n = false;
-       bool o = false;
-       bool p = false;
-       bool q = false;
-       bool r = false;
-       bool s = false;
-       bool t = false;
-       bool u = false;
-       bool v = false;
-       bool w = false;
-       bool x = false;
-       bool y = false;
-       byte[] z;
-       Byte[] aa;
-       Byte[] ab = new Byte[52];
+       bool always_true = true;
+       bool ada_done = false;
+       bool io_exceptions_done = false;
+       bool interfaces_done = false;
+       bool system_done = false;
+       bool exceptions_done = false;
+       bool tags_done = false;
+       bool streams_done = false;
+       bool parameters_done = false;
+       bool c_streams_done = false;
+       bool secondary_stack_done = false;
+       bool standard_library_done = false;
+       bool storage_elements_done = false;
+       bool stack_checking_done = false;
+       bool soft_links_done = false;
+       bool memory_done = false;
+       bool unsigned_types_done = false;
+       bool stream_attributes_done = false;
+       bool finalization_root_done = false;
+       bool finalization_implementation_done = false;
+       bool finalization_done = false;
+       bool list_controller_done = false;
+       bool file_control_block_done = false;
+       bool file_io_done = false;
+       bool text_io_done = false;
+       Byte[] restriction_text = new Byte[52];
                     mgnat.adalib.GNAT_libc.getBytes(
                         "nnvvnnnvnnnnnvvvvvvnnvvnvnnnnnnnnvvnnnnnnvvvnnnnvvnn", 
                         0,52,
-                        ab, 0);
+                        restriction_text, 0);
        // A copy of the 52 bytes, not the buffer filled above, is what reaches the runtime globals.
-       Byte[] ae = ab;
-       int af = ab.Length;
-       int ac = 0;
-       int ad = af;
-       int ag = ac;
-       Byte[] ah = new Byte[ad];
-       aa = ah;
-       Array.Copy((Array)ae, ag, (Array)ah, 0, aa.Length);
-       z = aa;
+       Byte[] restrictions = new Byte[restriction_text.Length];
+       Array.Copy(restriction_text, 0, restrictions, 0, restrictions.Length);
        // Runtime globals are set before the handler is installed and before any package
        // elaboration that may depend on them.
        mgnat.adalib.GNAT_libc.__gnat_set_globals(
-           -1, -1, 98, 32, 32, 32, z, 0, 0, 0);
+           -1, -1, 98, 32, 32, 32, restrictions, 0, 0, 0);
        // The handler is installed only if no handler is recorded as installed, so repeated
        // initialisation does not install it twice.
        if (mgnat.adalib.GNAT_libc.__gnat_handler_installed == 0)
           mgnat.adalib.GNAT_libc.__gnat_install_handler();
-       if ((b ^ true)) {
+       if ((ada_done ^ true)) {
           ada_pkg._elabs();
-          b = true;
+          ada_done = true;
        }
-       if ((c ^ true)) {
+       if ((io_exceptions_done ^ true)) {
           ada.io_exceptions_pkg._elabs();
-          c = true;
+          io_exceptions_done = true;
        }
-       // From here on each package is guarded by its flag XOR ai; with ai true the test passes
-       // only while the flag is still false, so each package is elaborated once.
-       if ((d ^ ai)) {
+       // From here on each package is guarded by its flag XOR always_true: the test passes only
+       // while the flag is still false, so each package is elaborated once.
+       if ((interfaces_done ^ always_true)) {
           interfaces_pkg._elabs();
-          d = true;
+          interfaces_done = true;
        }
-       if ((e ^ ai)) {
+       if ((system_done ^ always_true)) {
           system_pkg._elabs();
-          e = true;
+          system_done = true;
        }
-       if ((f ^ ai)) ada.exceptions_pkg._elabs();
-       if ((g ^ ai)) ada.tags_pkg._elabs();
-       if ((h ^ ai)) {
+       if ((exceptions_done ^ always_true)) ada.exceptions_pkg._elabs();
+       if ((tags_done ^ always_true)) ada.tags_pkg._elabs();
+       if ((streams_done ^ always_true)) {
           ada.streams_pkg._elabs();
-          h = true;
+          streams_done = true;
        }
        // Where a spec and its body are guarded by the same flag, the flag is set only after the
        // body, so both calls run in this order.
-       if ((i ^ ai)) system.parameters_pkg._elabs();
-       if ((i ^ ai)) {
+       if ((parameters_done ^ always_true)) system.parameters_pkg._elabs();
+       if ((parameters_done ^ always_true)) {
           system.parameters_pkg._elabb();
-          i = true;
+          parameters_done = true;
        }
-       if ((j ^ ai)) interfaces.c_streams_pkg._elabs();
-       if ((j ^ ai)) {
+       if ((c_streams_done ^ always_true)) interfaces.c_streams_pkg._elabs();
+       if ((c_streams_done ^ always_true)) {
           interfaces.c_streams_pkg._elabb();
-          j = true;
+          c_streams_done = true;
        }
-       if ((k ^ ai)) system.secondary_stack_pkg._elabs();
-       if ((k ^ ai)) {
+       if ((secondary_stack_done ^ always_true)) system.secondary_stack_pkg._elabs();
+       if ((secondary_stack_done ^ always_true)) {
           system.secondary_stack_pkg._elabb();
-          k = true;
+          secondary_stack_done = true;
        }
-       if ((l ^ ai)) system.standard_library_pkg._elabs();
-       if ((m ^ ai)) system.storage_elements_pkg._elabs();
-       if ((m ^ ai)) {
+       if ((standard_library_done ^ always_true)) system.standard_library_pkg._elabs();
+       if ((storage_elements_done ^ always_true)) system.storage_elements_pkg._elabs();
+       if ((storage_elements_done ^ always_true)) {
           system.storage_elements_pkg._elabb();
-          m = true;
+          storage_elements_done = true;
        }
-       if ((n ^ ai)) system.stack_checking_pkg._elabs();
-       if ((n ^ ai)) {
+       if ((stack_checking_done ^ always_true)) system.stack_checking_pkg._elabs();
+       if ((stack_checking_done ^ always_true)) {
           system.stack_checking_pkg._elabb();
-          n = true;
+          stack_checking_done = true;
        }
-       if ((o ^ ai)) system.soft_links_pkg._elabs();
-       if ((o ^ ai)) {
+       if ((soft_links_done ^ always_true)) system.soft_links_pkg._elabs();
+       if ((soft_links_done ^ always_true)) {
           system.soft_links_pkg._elabb();
-          o = true;
+          soft_links_done = true;
        }
        // Body of ada.tags_pkg runs only after the soft links, stack checking and secondary stack
-       // packages are ready; its spec ran earlier and the flag g is set only here.
-       if ((g ^ ai)) {
+       // packages are ready; its spec ran earlier and the flag tags_done is set only here.
+       if ((tags_done ^ always_true)) {
           ada.tags_pkg._elabb();
-          g = true;
+          tags_done = true;
        }
-       // Likewise, the exceptions body follows the tags body, and f is marked done only after both
-       // halves have run.
-       if ((f ^ ai)) {
+       // Likewise, the exceptions body follows the tags body, and exceptions_done is set only after
+       // both halves have run.
+       if ((exceptions_done ^ always_true)) {
           ada.exceptions_pkg._elabb();
-          f = true;
+          exceptions_done = true;
        }
-       if ((p ^ ai)) system.memory_pkg._elabs();
-       if ((p ^ ai)) {
+       if ((memory_done ^ always_true)) system.memory_pkg._elabs();
+       if ((memory_done ^ always_true)) {
           system.memory_pkg._elabb();
-          p = true;
+          memory_done = true;
        }
        // The standard library body is held back until the memory package is elaborated, although
-       // its spec ran earlier under the same flag l.
-       if ((l ^ ai)) {
+       // its spec ran earlier under the same flag standard_library_done.
+       if ((standard_library_done ^ always_true)) {
           system.standard_library_pkg._elabb();
-          l = true;
+          standard_library_done = true;
        }
-       if ((q ^ ai)) {
+       if ((unsigned_types_done ^ always_true)) {
           system.unsigned_types_pkg._elabs();
-          q = true;
+          unsigned_types_done = true;
        }
-       if ((r ^ ai)) system.stream_attributes_pkg._elabs();
-       if ((r ^ ai)) {
+       if ((stream_attributes_done ^ always_true)) system.stream_attributes_pkg._elabs();
+       if ((stream_attributes_done ^ always_true)) {
           system.stream_attributes_pkg._elabb();
-          r = true;
+          stream_attributes_done = true;
        }
-       if ((s ^ ai)) system.finalization_root_pkg._elabs();
-       if ((s ^ ai)) {
+       if ((finalization_root_done ^ always_true)) system.finalization_root_pkg._elabs();
+       if ((finalization_root_done ^ always_true)) {
           system.finalization_root_pkg._elabb();
-          s = true;
+          finalization_root_done = true;
        }
-       if ((t ^ ai)) system.finalization_implementation_pkg._elabs();
-       if ((t ^ ai)) {
+       if ((finalization_implementation_done ^ always_true)) system.finalization_implementation_pkg._elabs();
+       if ((finalization_implementation_done ^ always_true)) {
           system.finalization_implementation_pkg._elabb();
-          t = true;
+          finalization_implementation_done = true;
        }
-       if ((u ^ ai)) ada.finalization_pkg._elabs();
-       if ((u ^ ai)) {
+       if ((finalization_done ^ always_true)) ada.finalization_pkg._elabs();
+       if ((finalization_done ^ always_true)) {
           ada.finalization_pkg._elabb();
-          u = true;
+          finalization_done = true;
        }
-       if ((v ^ ai)) ada.finalization.list_controller_pkg._elabs();
-       if ((v ^ ai)) {
+       if ((list_controller_done ^ always_true)) ada.finalization.list_controller_pkg._elabs();
+       if ((list_controller_done ^ always_true)) {
           ada.finalization.list_controller_pkg._elabb();
-          v = true;
+          list_controller_done = true;
        }
-       if ((w ^ ai)) {
+       if ((file_control_block_done ^ always_true)) {
           system.file_control_block_pkg._elabs();
-          w = true;
+          file_control_block_done = true;
        }
-       if ((x ^ ai)) system.file_io_pkg._elabs();
-       if ((x ^ ai)) {
+       if ((file_io_done ^ always_true)) system.file_io_pkg._elabs();
+       if ((file_io_done ^ always_true)) {
           system.file_io_pkg._elabb();
-          x = true;
+          file_io_done = true;
        }
-       if ((y ^ ai)) ada.text_io_pkg._elabs();
-       if ((y ^ ai)) {
+       if ((text_io_done ^ always_true)) ada.text_io_pkg._elabs();
+       if ((text_io_done ^ always_true)) {
           ada.text_io_pkg._elabb();
-          y = true;
+          text_io_done = true;
        }
     }
     public static void _elabb() {
@@ -362,7 +353,7 @@ public static void main(String [] args) {
 mgnat.adalib.GNAT_libc.gnat_argv = args;
 mgnat.adalib.GNAT_libc.command_name = "test_assign2";
 ada_test_assign2_pkg.adainit();
-a();
+run();
 
 
 // Runs after the test body so the runtime is shut down last.

@@ -7,7 +7,7 @@
     /// Assigns src to dst through _deep_copy, shows dst, then changes src's array and shows both:
     /// dst keeps the values it was given, since it holds its own copy of ints.
     /// </summary>
-    public static void a() {
+    public static void run() {
        __AR_test_assign2_class TB_d = new __AR_test_assign2_class();
        test_assign2.tst_record src = new test_assign2.tst_record();
        test_assign2.tst_record dst = new test_assign2.tst_record();
