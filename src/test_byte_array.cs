@@ -140,20 +140,12 @@ public sealed class ada_test_byte_array_pkg {
         Boolean fileControlBlockElab = false;
         Boolean fileIoElab = false;
         Boolean textIoElab = false;
-        Byte[] arr, arr1;
-        Byte[] arr2 = new byte[56];
+        Byte[] restriction_text = new byte[56];
         // The 56-byte string is copied in full into a new buffer of the same length before it goes
-        // to __gnat_set_globals; start is 0 and end equals the length, so nothing is trimmed.
-        GNAT_libc.getBytes("nnvvnnnvvnnnnnvnvvvvvvnnnnvnvnnvnnnvnvvnnnnnnvvvnnnnvvnv",0,56,arr2,0);
-        Byte[] arr3 = arr2;
-        int len = arr2.Length;
-        int start = 0;
-        int end = len;
-        int adJust = start;
-        Byte[] mem = new byte[end];
-        arr1 = mem;
-        Array.Copy (arr3, adJust, mem, 0, arr1.Length);
-        arr = arr1;
+        // to __gnat_set_globals.
+        GNAT_libc.getBytes("nnvvnnnvvnnnnnvnvvvvvvnnnnvnvnnvnnnvnvvnnnnnnvvvnnnnvvnv",0,56,restriction_text,0);
+        Byte[] restrictions = new byte[restriction_text.Length];
+        Array.Copy (restriction_text, 0, restrictions, 0, restrictions.Length);
         // Global runtime settings are passed before any package setup, so they are in place before
         // the first _elabs call runs.
         GNAT_libc.__gnat_set_globals (
@@ -163,7 +155,7 @@ public sealed class ada_test_byte_array_pkg {
                                       (byte) ' ',
                                       (byte) ' ',
                                       (byte) ' ',
-                                      arr,
+                                      restrictions,
                                       0,
                                       0,
                                       0);
@@ -369,7 +361,7 @@ public class test_byte_array {
     /// Test body: puts 255 into a one-element byte array, prints it, copies it into a single byte
     /// and prints it again; both lines should show 255.
     /// </summary>
-    public static void a () {
+    public static void run () {
         __AR_test_byte_array_class __AR_Sec_Stack = new __AR_test_byte_array_class( );
         Byte singleByte;
         Byte[] LitU1, LitU3, LitU0, LitU2;
@@ -390,9 +382,7 @@ public class test_byte_array {
             // Bounds are 1-based and inclusive: 1..28 covers the whole 28-byte label.
             AL_LB1 = 1;
             AL_UB1 = 28;
-            // (sbyte) then (Byte) round-trips the stored bits, so 255 stays 255 when widened to
-            // int; widening through sbyte alone would give -1 and print a different number.
-            LitU4 = system.img_int_pkg.image_integer((int) (Byte) (sbyte) LitU3[0]);
+            LitU4 = system.img_int_pkg.image_integer(LitU3[0]);
             LitU5 = LitU4;
             AL_LB2 = 1;
             AL_UB2 = LitU5.Length;
@@ -403,16 +393,14 @@ public class test_byte_array {
             AL_LB3 = 1;
             AL_UB3 = LitU6.Length;
             ada.text_io_pkg.put_line__2(LitU6,AL_LB3,AL_UB3);
-            // Same sbyte-then-Byte round trip as the first print: singleByte receives 255, not a
-            // sign-extended value, which is what the second line of output checks.
-            singleByte = (Byte) (sbyte) LitU3[0];
+            singleByte = LitU3[0];
             LitU9 = new byte[59];
             GNAT_libc.getBytes("Byte value after assigning to single byte (should be 255): ",0,59,LitU9,0);
             LitU7 = LitU9;
             AL_LB1 = 1;
             // 1..59 matches the 59-byte second label exactly.
             AL_UB1 = 59;
-            LitU4 = system.img_int_pkg.image_integer((int) singleByte);
+            LitU4 = system.img_int_pkg.image_integer(singleByte);
             LitU8 = LitU4;
             AL_LB2 = 1;
             AL_UB2 = LitU8.Length;
@@ -428,7 +416,7 @@ public class test_byte_array {
             system.soft_links_pkg.update_exception(ex);
             Local_Save_Occurrence = null;
             savedOccurrence = new Acc();
-            ada.exceptions_pkg.save_occurrence(savedOccurrence,(object) system.soft_links_pkg.get_current_excep().all);
+            ada.exceptions_pkg.save_occurrence(savedOccurrence,system.soft_links_pkg.get_current_excep().all);
             Local_Save_Occurrence = savedOccurrence.all;
             // Cleanup runs before the re-raise; the _clean and return after the re-raise are
             // reached only if the re-raise returns.
@@ -442,13 +430,13 @@ public class test_byte_array {
     }
     /// <summary>
     /// Arguments and the command name are stored before adainit, and the runtime is set up before
-    /// the test runs and shut down after it. If a() throws, adafinal is skipped.
+    /// the test runs and shut down after it. If run() throws, adafinal is skipped.
     /// </summary>
     public static void main (String[] args) {
         GNAT_libc.gnat_argv = args;
         GNAT_libc.command_name = "test_byte_array";
         ada_test_byte_array_pkg.adainit();
-        a();
+        run();
         ada_test_byte_array_pkg.adafinal();
     }
 }
