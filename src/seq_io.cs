@@ -132,12 +132,12 @@ public sealed class ada_seq_io_pkg {
     bool E52b = false;
 
     {
-    // The runtime gets its own copy of the environment bytes, so the buffer filled from the
+    // The runtime gets its own copy of the restriction bytes, so the buffer filled from the
     // literal is never handed over itself.
-    byte[] gnat_envp = new byte[56];
-    GNAT_libc.getBytes("nnvvnnnvvnnnnnvnvvvvvvnnnnvnvnnnnnnnnvvnnnnnnvvvnnnnvvnv", 0, 56 , gnat_envp, 0);
-    byte[] gnat_envp_copy = new byte[gnat_envp.Length];
-    Array.Copy(gnat_envp, 0, gnat_envp_copy, 0, gnat_envp_copy.Length);
+    byte[] restriction_text = new byte[56];
+    GNAT_libc.getBytes("nnvvnnnvvnnnnnvnvvvvvvnnnnvnvnnnnnnnnvvnnnnnnvvvnnnnvvnv", 0, 56 , restriction_text, 0);
+    byte[] restrictions = new byte[restriction_text.Length];
+    Array.Copy(restriction_text, 0, restrictions, 0, restrictions.Length);
     GNAT_libc.__gnat_set_globals(
       /* Main_Priority            */ -1,
       /* Time_Slice_Value          */ -1,
@@ -145,7 +145,7 @@ public sealed class ada_seq_io_pkg {
       /* Locking_Policy           */ (byte)' ',
       /* Queuing_Policy           */ (byte)' ',
       /* Task_Dispatching_Policy  */ (byte)' ',
-      gnat_envp_copy,
+      restrictions,
       0,
       0,
       0);
