@@ -256,17 +256,17 @@ public sealed class ada_msil2ada_output_pkg
         bool E87b = false;
         bool E1b = false;
         bool E92b = false;
-        byte[] argv__addr;
-        byte[] _gnat_exit_status;
+        byte[] restrictions;
+        byte[] interrupt_states;
         // The 71-byte buffer matches the 71 count passed to getBytes just below, and that string
         // literal holds 70 characters plus a terminating NUL. Changing the string's length means
         // changing both numbers.
-        argv__addr = new byte[71];
-        mgnat.adalib.GNAT_libc.getBytes("nnvvnnnvvnnnnnvnvvvvvvnnvnvnvnnvnnnvnvvnnnnnnvvvvnnnvvnvnnnnnnnnnnnnnn\0",0,71,argv__addr,0);
-        // A zero-length exit-status buffer is passed on purpose as a non-null array; it holds no
+        restrictions = new byte[71];
+        mgnat.adalib.GNAT_libc.getBytes("nnvvnnnvvnnnnnvnvvvvvvnnvnvnvnnvnnnvnvvnnnnnnvvvvnnnvvnvnnnnnnnnnnnnnn\0",0,71,restrictions,0);
+        // An empty interrupt-states buffer is passed on purpose as a non-null array; it holds no
         // bytes.
-        _gnat_exit_status = new byte[0];
-        mgnat.adalib.GNAT_libc.__gnat_set_globals((-1),(-1),System.Convert.ToByte(56),System.Convert.ToByte(32),System.Convert.ToByte(32),System.Convert.ToByte(32),argv__addr,_gnat_exit_status,0,0,0,0);
+        interrupt_states = new byte[0];
+        mgnat.adalib.GNAT_libc.__gnat_set_globals((-1),(-1),System.Convert.ToByte(56),System.Convert.ToByte(32),System.Convert.ToByte(32),System.Convert.ToByte(32),restrictions,interrupt_states,0,0,0,0);
         // Installs the handler only when none is installed yet, so a repeat call to adainit does
         // not install it twice.
         if (mgnat.adalib.GNAT_libc.__gnat_handler_installed == 0)
