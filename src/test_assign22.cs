@@ -8,7 +8,7 @@
     /// dst keeps the values it was given, since it holds its own copy of ints.
     /// </summary>
     public static void run() {
-       __AR_test_assign2_class TB_d = new __AR_test_assign2_class();
+       __AR_test_assign2_class __AR_SL = new __AR_test_assign2_class();
        test_assign2.tst_record src = new test_assign2.tst_record();
        test_assign2.tst_record dst = new test_assign2.tst_record();
        src.ints = new Int32[3];
@@ -19,10 +19,10 @@
        mgnat.adalib.GNAT_libc.getBytes("copy:", 0, 5, copy_name, 0);
        Byte[] source_name = new Byte[7];
        mgnat.adalib.GNAT_libc.getBytes("source:", 0, 7, source_name, 0);
-       show(copy_name, 1, 5, dst, TB_d);
+       show(copy_name, 1, 5, dst, __AR_SL);
        for (int i = 1; i <= 3; i++) src.ints[i - 1] = 6 + i;
-       show(source_name, 1, 7, src, TB_d);
-       show(copy_name, 1, 5, dst, TB_d);
+       show(source_name, 1, 7, src, __AR_SL);
+       show(copy_name, 1, 5, dst, __AR_SL);
     }
 
     /// <summary>
