@@ -416,12 +416,12 @@ public class test_calendar {
       ada.text_io_pkg.put_line__2(later_line, 1, later_line.Length);
       _clean(__AR_SL);
     } catch (Exception ex) {
-      system.soft_links_pkg.update_exception.Invoke((object)ex);
+      system.soft_links_pkg.update_exception.Invoke(ex);
       saved = null;
       holder = new Acc();
       // A copy of the current occurrence is saved before _clean runs, so the cleanup cannot change
       // what gets reraised.
-      ada.exceptions_pkg.save_occurrence(holder, (object)system.soft_links_pkg.get_current_excep.Invoke().all);
+      ada.exceptions_pkg.save_occurrence(holder, system.soft_links_pkg.get_current_excep.Invoke().all);
       saved = holder.all;
       _clean(__AR_SL);
       GNAT_libc.reraise_occurrence_no_defer(saved);
