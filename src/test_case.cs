@@ -135,24 +135,15 @@ public sealed class ada_test_case_pkg {
       bool system__file_control_blockE = false;
       bool system__file_ioE = false;
       bool ada__text_ioE = false;
-      byte[] restrictions;
-      byte[] restrictionsCopy;
 
       // The 56 bytes are passed to the runtime exactly as written. Their meaning is fixed by
       // __gnat_set_globals, and they must stay 56 long to match the count given to getBytes.
       byte[] restrictionsBuffer = new byte[56];
       GNAT_libc.getBytes("nnvvnnnvvnnnnnvnvvvvvvnnnnvnvnnnnnnnnvvnnnnnnvvvnnnnvvnv", 0, 56, restrictionsBuffer, 0);
-      byte[] source = restrictionsBuffer;
-      int length = restrictionsBuffer.Length;
-      int first = 0;
-      int count = length;
-      int offset = first;
       // The buffer is copied into a separately allocated array of the same length (first 0, count
       // 56), and only that copy goes to the runtime.
-      byte[] target = new byte[count];
-      restrictionsCopy = target;
-      System.Array.Copy(source, offset, target, 0, restrictionsCopy.Length);
-      restrictions = restrictionsCopy;
+      byte[] restrictions = new byte[restrictionsBuffer.Length];
+      System.Array.Copy(restrictionsBuffer, 0, restrictions, 0, restrictions.Length);
       GNAT_libc.__gnat_set_globals(-1, -1,
                   98, 32, 32, 32, restrictions, 0, 0, 0);
 
@@ -376,7 +367,7 @@ public class test_case {
   /* The procedure body */
 
   public static  void a() {
-    int result;
+    int selector;
     int P1;
     int P2;
     int P3;
@@ -384,11 +375,11 @@ public class test_case {
     // Each of the three loops covers 0 through 1001 inclusive, which is 1002 iterations. Each
     // iteration prints exactly one line, so a correct run prints 3 × 1002 = 3006 "good" lines, the
     // count named in the summary.
-    for(P1 = 0, result = 1001; P1 <= 1001; P1++) {
-      // The selector is stored in result, so the branches can check both the original counter and
+    for(P1 = 0, selector = 1001; P1 <= 1001; P1++) {
+      // The value is kept in selector, so the branches can check both the original counter and
       // the value the case acted on. Its initial value of 1001 is always overwritten before it is
       // read.
-      switch (result = P1) {
+      switch (selector = P1) {
         case (1):
           if (P1 != 1) {
             byte[] message = new byte[5];
@@ -443,10 +434,10 @@ public class test_case {
       }
     }
 
-    for(P2 = 0, result = 1001; P2 <= 1001; P2++) {
+    for(P2 = 0, selector = 1001; P2 <= 1001; P2++) {
       // A two-way choice written as if/else. Only 1000 takes the first arm, and the re-test in the
       // else arm catches any 1000 that reached it.
-      if ((result = P2) == 1000) {
+      if ((selector = P2) == 1000) {
         if (P2 != 1000) {
           byte[] message = new byte[5];
           GNAT_libc.getBytes("bad 4", 0, 5, message, 0);
@@ -459,7 +450,7 @@ public class test_case {
           text_io_pkg.put_line__2(message, 1, 4);
         }
       } else {
-        if ((result = P2) == 1000) {
+        if ((selector = P2) == 1000) {
           byte[] message = new byte[5];
           GNAT_libc.getBytes("bad 5", 0, 5, message, 0);
 
@@ -477,8 +468,8 @@ public class test_case {
       }
     }
 
-    for(P3 = 0, result = 1001; P3 <= 1001; P3++) {
-      switch (result = P3) {
+    for(P3 = 0, selector = 1001; P3 <= 1001; P3++) {
+      switch (selector = P3) {
         case (1):
           if (P3 != 1) {
             byte[] message = new byte[5];
@@ -526,7 +517,7 @@ public class test_case {
         default:
           // The default branch splits into the range 3..999 and the remainder. Inside the range, a
           // counter below 3 or at or above 1000 is an error.
-          if (result >= 3 && result <= 999) {
+          if (selector >= 3 && selector <= 999) {
             if (P3 < 3 | P3 >= 1000) {
               byte[] message = new byte[5];
               GNAT_libc.getBytes("bad 8", 0, 5, message, 0);
