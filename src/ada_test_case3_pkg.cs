@@ -72,7 +72,7 @@ public sealed class ada_test_case3_pkg {
     // Copies exactly 56 characters into the 56-byte buffer; the length, the array size and both
     // count arguments must stay equal.
     GNAT_libc.getBytes("nnvvnnnnnnnnnnnnvnvvnnnnnnvnnnnnnnnnnvnnnnnnnnnnnnnnvvnv", 0, 56, restrictions, 0);
-    GNAT_libc.__gnat_set_globals(-1, -1, (byte)98, (byte)32, (byte)32, (byte)32, restrictions, 0, 0, 0);
+    GNAT_libc.__gnat_set_globals(-1, -1, 98, 32, 32, 32, restrictions, 0, 0, 0);
     // The flag check keeps the handler from being installed twice.
     if (GNAT_libc.__gnat_handler_installed == 0) GNAT_libc.__gnat_install_handler();
 

@@ -72,8 +72,8 @@ public class test_case3 {
   }
 
   /// <summary>
-  /// The arguments and command name must be set before adainit. Because a() throws, adafinal is not
-  /// reached.
+  /// The arguments and command name must be set before adainit. a() passes its range check and
+  /// returns, so adafinal is reached.
   /// </summary>
   public static void main(string[] args) {
     GNAT_libc.gnat_argv = args;
