@@ -243,7 +243,7 @@ public class CompositeRecord
    public virtual CompositeRecord _deep_clone()
    {
       // Passes no target, so the result is always a new record distinct from this one.
-      return((CompositeRecord) (_deep_copy(null, this)));
+      return(_deep_copy(null, this));
    }
 }
 }
