@@ -45,19 +45,13 @@ public sealed class test_controlled_pkg_pkg
         // because that may depend on them.
         system.finalization_implementation.record_controller.Initialize(v._controller);
         mgnat.adalib.Acc tmp__S7b = new mgnat.adalib.Acc();
-        mgnat.adalib.Acc n_l__V10b = l;
-        mgnat.adalib.Acc tmp__S9b = tmp__S7b;
-        mgnat.adalib.Acc tmp__S8b = n_l__V10b;
-        tmp__S9b.all = tmp__S8b.all;
+        tmp__S7b.all = l.all;
         system.finalization_implementation_pkg.attach_to_final_list(tmp__S7b, (system.finalization_root.root_controlled)v._controller, b);
         // Writing the head back matters: without it the node just attached would be lost from l.
         l.all = (system.finalization_root.root_controlled)tmp__S7b.all;
         test_controlled_pkg.fred.do_initialize(v);
         mgnat.adalib.Acc tmp__S14b = new mgnat.adalib.Acc();
-        mgnat.adalib.Acc n_l__V17b = l;
-        mgnat.adalib.Acc tmp__S16b = tmp__S14b;
-        mgnat.adalib.Acc tmp__S15b = n_l__V17b;
-        tmp__S16b.all = tmp__S15b.all;
+        tmp__S14b.all = l.all;
         system.finalization_implementation_pkg.attach_to_final_list(tmp__S14b, (system.finalization_root.root_controlled)v, b);
         l.all = (system.finalization_root.root_controlled)tmp__S14b.all;
     }
@@ -116,23 +110,16 @@ public sealed class test_controlled_pkg_pkg
         // The byte buffer is zero-based; its length equals the count of characters in the stream.
         byte[] v = new byte[T44b];
         fredSR_B31s_stringSI_32_stringSR_34(s, v, v__first__V47b, v__last__V48b, sF, procedure_identity);
-        byte[] result__V57b = v;
-        int T51b = v.Length;
-        byte[] T49b;
-        int T48b = 0;
-        int T46b = T51b;
-        int T50b = T48b;
         // Copies the result into a new array of the same length.
-        T49b = new byte[T46b];
-        System.Array.Copy((System.Array)result__V57b, T50b, (System.Array)T49b, 0, T49b.Length);
-        return T49b;
+        byte[] copy = new byte[v.Length];
+        System.Array.Copy(v, 0, copy, 0, copy.Length);
+        return copy;
     }
 
     public static void fredSR_B31s_stringSI_32_stringSR_34(ada.streams.root_stream_type s, byte[] v, int v__first, int v__last, int sF, __AR_test_controlled_pkg.fredSR.B31s.stringSI_32_class __AR_SL)
     {
-        int T59b = v__first;
         int to = v__last;
-        for (int j = T59b; j <= to; j += 1)
+        for (int j = v__first; j <= to; j += 1)
         {
             // Stream indices run from v__first, so subtracting it maps the first character to slot
             // 0 whatever the lower bound is.
@@ -156,12 +143,11 @@ public sealed class test_controlled_pkg_pkg
 
     public static void fredSW_B53s_stringSO_54_stringSW_57(ada.streams.root_stream_type s, byte[] v, int v__first, int v__last, int sF, __AR_test_controlled_pkg.fredSW.B53s.stringSO_54_class __AR_SL)
     {
-        int T61b = v__first;
         int to = v__last;
-        for (int j = T61b; j <= to; j += 1)
+        for (int j = v__first; j <= to; j += 1)
         {
             // Same rebasing as the reader: slot 0 holds the character at index v__first.
-            system.stream_attributes_pkg.w_c(s, (byte)v[j - v__first]);
+            system.stream_attributes_pkg.w_c(s, v[j - v__first]);
             if (j >= to)
                 break;
         }

@@ -10,7 +10,7 @@ namespace test_controlled_pkg
         /// y comes as a String with its bounds; block B31s turns it into a temporary unbounded
         /// string on its own list, assigns it to y and finalizes the list on every exit.
         /// </summary>
-        public static void g(fred obj, ada.streams.root_stream_type s)
+        public static void read(fred obj, ada.streams.root_stream_type s)
         {
             __AR_test_controlled_pkg.fredSR_class __AR_SL = new __AR_test_controlled_pkg.fredSR_class();
             ada.finalization.controlled.__nda7683e9e29be3d5ad9168e4(obj, s);
@@ -30,9 +30,9 @@ namespace test_controlled_pkg
         }
 
         /// <summary>
-        /// y goes out as a String with its bounds (block B53s), so that g reads it back.
+        /// y goes out as a String with its bounds (block B53s), so that read gets it back.
         /// </summary>
-        public static void h(fred obj, ada.streams.root_stream_type s)
+        public static void write(fred obj, ada.streams.root_stream_type s)
         {
             __AR_test_controlled_pkg.fredSW_class __AR_SL = new __AR_test_controlled_pkg.fredSW_class();
             ada.finalization.controlled.__n8006ec6f3450e3df4cd19e7c(obj, s);
@@ -43,7 +43,7 @@ namespace test_controlled_pkg
             fred.fredSW__clean(__AR_SL);
         }
 
-        public static System.Boolean k(fred obj, fred y)
+        public static System.Boolean is_equal(fred obj, fred y)
         {
             return ada.finalization.controlled.__n6ac7250c3b442788a3a0ddb1(obj, y) && obj.x == y.x
                 && ada.strings.unbounded.unbounded_string.__n6ac7250c3b442788a3a0ddb1(obj.y, y.y)

@@ -614,15 +614,15 @@ namespace test_controlled_pkg
             return fred.size_of(this);
         }
         /// <summary>
-        /// Stream Read and Write for fred are delegated to g and h.
+        /// Stream Read and Write for fred are delegated to read and write.
         /// </summary>
         public override void empty_root_controlledSR(ada.streams.root_stream_type s)
         {
-            fred.g(this, s);
+            fred.read(this, s);
         }
         public override void empty_root_controlledSW(ada.streams.root_stream_type s)
         {
-            fred.h(this, s);
+            fred.write(this, s);
         }
         public static system.finalization_root.empty_root_controlled read_input(fred obj, ada.streams.root_stream_type s)
         {
@@ -641,7 +641,7 @@ namespace test_controlled_pkg
                 list_link.all = __AR_SL.F65s;
                 test_controlled_pkg_pkg.fredDI(list_link, local_variable, (byte) 1);
                 __AR_SL.F65s = (system.finalization_root.root_controlled) list_link.all;
-                fred.g(local_variable, s);
+                fred.read(local_variable, s);
                 // The result is copied out of the temporary before the temporary's list is
                 // finalized, so the returned object does not share state that gets torn down.
                 __result = fred._deep_copy(null, local_variable);
@@ -678,18 +678,18 @@ namespace test_controlled_pkg
         }
         public static void write_output(fred obj, ada.streams.root_stream_type s)
         {
-            fred.h(obj, s);
+            fred.write(obj, s);
         }
         public override void empty_root_controlledSO(ada.streams.root_stream_type s)
         {
             fred.write_output(this, s);
         }
         /// <summary>
-        /// Equality for fred is delegated to k.
+        /// Equality for fred is delegated to is_equal.
         /// </summary>
         public virtual System.Boolean Oeq__2(test_controlled_pkg.fred y)
         {
-            return fred.k(this, y);
+            return fred.is_equal(this, y);
         }
         public static void assign(fred obj, system.finalization_root.empty_root_controlled y)
         {
