@@ -264,22 +264,13 @@ public sealed class ada_test_enum_get_pkg
 		bool bool38 = false;
 		bool bool39 = false;
 		bool bool40 = false;
-		byte[] array;
-		byte[] array2;
 		byte[] array3 = new byte[56];
 		// Fills a 56-byte table from a fixed string. It is copied to a fresh array and passed to
 		// __gnat_set_globals below.
 		mgnat.adalib.GNAT_libc.getBytes ("nnvvnnnvvnnvnnvnvvvvvvnnvnvnvnnnnnnvnvvnnnnnnvvvvnnnvvnv", 0, 56, array3, 0);
 
-		byte[] array6 = array3;
-		int num = array3.Length;
-		int srcOffset = 0;
-		int num2 = num;
-		byte[] src = array6;
-		int num3 = srcOffset;
-		byte[] dest = (array2 = new byte[num2]);
-		System.Array.Copy (src, num3, dest, 0, array2.Length);
-		array = array2;
+		byte[] array = new byte[array3.Length];
+		System.Array.Copy (array3, 0, array, 0, array.Length);
 		// Global runtime settings go in before the handler is installed and before any unit
 		// elaborates.
 		mgnat.adalib.GNAT_libc.__gnat_set_globals (-1, -1, 98, 32, 32, 32, array, 0, 0, 0);

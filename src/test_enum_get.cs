@@ -22,53 +22,36 @@ public partial class test_enum_get
 	public static void run ()
 	{
 		__AR_test_enum_get_class frame = new __AR_test_enum_get_class ();
-		byte[] array;
-		byte[] array2;
-		byte[] array3;
-		array3 = new byte[12];
-		mgnat.adalib.GNAT_libc.getBytes ("REDGREENBLUE", 0, 12, array3, 0);
+		byte[] literals = new byte[12];
+		mgnat.adalib.GNAT_libc.getBytes ("REDGREENBLUE", 0, 12, literals, 0);
 
-		byte[] array8 = array3;
-		int num = array3.Length;
-		int num2;
-		int num3;
-		num2 = 0;
-		num3 = num;
-		int srcOffset = num2;
-		int num4 = num3;
-		byte[] src = array8;
-		int num5 = srcOffset;
-		byte[] dest = (array = new byte[num4]);
-		System.Array.Copy (src, num5, dest, 0, array.Length);
-		array2 = array;
+		byte[] colorsS = new byte[literals.Length];
+		System.Array.Copy (literals, 0, colorsS, 0, colorsS.Length);
 		// Start positions (1-based) of each literal in "REDGREENBLUE". RED is 1..3, GREEN is 4..8,
 		// BLUE is 9..12. The last entry, 13, is one past the end, so literal k spans N[k] ..
 		// N[k+1]-1.
-		byte[] array7 = new byte[4];
-		byte[] array9 = array7;
-		array9[0] = 1;
-		array9[1] = 4;
-		array9[2] = 9;
-		array9[3] = 13;
-		array3 = array7;
-		byte[] colorsN = array3;
+		byte[] colorsN = new byte[4];
+		colorsN[0] = 1;
+		colorsN[1] = 4;
+		colorsN[2] = 9;
+		colorsN[3] = 13;
 		// Width 0 and set 1 are passed to every Put below.
-		int num6 = 0;
-		int num7 = 1;
-		frame.colorsS = array2;
+		int width = 0;
+		int set = 1;
+		frame.colorsS = colorsS;
 		frame.colorsN = colorsN;
-		int num8 = 0;
+		int color = 0;
 		ada.text_io.text_afcb fd = null;
 		// get_line reads at most 80 characters per call into this buffer.
-		byte[] array10 = new byte[80];
-		int num9 = 0;
-		byte[] array11 = new byte[24];
-		mgnat.adalib.GNAT_libc.getBytes ("enter red, green or blue", 0, 24, array11, 0);
-		ada.text_io_pkg.put_line__2 (array11, 1, 24);
+		byte[] buffer = new byte[80];
+		int last = 0;
+		byte[] prompt = new byte[24];
+		mgnat.adalib.GNAT_libc.getBytes ("enter red, green or blue", 0, 24, prompt, 0);
+		ada.text_io_pkg.put_line__2 (prompt, 1, 24);
 		Int num10 = new Int ();
 		color_io_get__2 (num10, frame);
-		num8 = num10.all;
-		color_io_put__2 (num8, num6, num7, frame);
+		color = num10.all;
+		color_io_put__2 (color, width, set, frame);
 		ada.text_io_pkg.new_line__2 (1);
 		Acc acc = new Acc ();
 		acc.all = fd;
@@ -77,21 +60,20 @@ public partial class test_enum_get
 		ada.text_io_pkg.open (acc, 0, array12, 1, 9, new byte[0], 1, 0);
 		fd = (ada.text_io.text_afcb)acc.all;
 		Int num11 = new Int ();
-		ada.text_io_pkg.get_line (fd, array10, 1, 80, num11);
-		num9 = num11.all;
+		ada.text_io_pkg.get_line (fd, buffer, 1, 80, num11);
+		last = num11.all;
 		// A length above the 80-byte buffer raises constraint_error.
-		if (num9 > 80)
+		if (last > 80)
 			throw new constraint_error ("test_enum_get.adb:17");
-		int num12 = num9;
-		int num13 = num12;
+		int length = last;
 		// A negative length is clamped to 0 for the copy size, so Array.Copy never gets a negative
 		// count.
-		if (num12 < 0) {
-			num13 = 0;
+		if (last < 0) {
+			length = 0;
 		}
-		array = new byte[num13];
-		System.Array.Copy (array10, 0, array, 0, array.Length);
-		ada.text_io_pkg.put_line__2 (array, 1, num12);
+		byte[] line = new byte[length];
+		System.Array.Copy (buffer, 0, line, 0, line.Length);
+		ada.text_io_pkg.put_line__2 (line, 1, last);
 		Acc acc2 = new Acc ();
 		acc2.all = fd;
 		// The file is closed and reopened so the colour reads below start from the beginning of
@@ -108,16 +90,16 @@ public partial class test_enum_get
 		// Each Get reads one colour from the file. A token that is not a colour literal raises in
 		// the value routines rather than returning.
 		color_io_get (fd, num14, frame);
-		num8 = num14.all;
-		color_io_put__2 (num8, num6, num7, frame);
+		color = num14.all;
+		color_io_put__2 (color, width, set, frame);
 		Int num15 = new Int ();
 		color_io_get (fd, num15, frame);
-		num8 = num15.all;
-		color_io_put__2 (num8, num6, num7, frame);
+		color = num15.all;
+		color_io_put__2 (color, width, set, frame);
 		Int num16 = new Int ();
 		color_io_get (fd, num16, frame);
-		num8 = num16.all;
-		color_io_put__2 (num8, num6, num7, frame);
+		color = num16.all;
+		color_io_put__2 (color, width, set, frame);
 		Acc acc4 = new Acc ();
 		acc4.all = fd;
 		ada.text_io_pkg.close (acc4);
