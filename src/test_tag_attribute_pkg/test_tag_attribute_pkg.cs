@@ -308,8 +308,8 @@ namespace test_tag_attribute_pkg {
         public override long _size() {
             return size_of(this);
         }
-        public override void bob_parentSR(global::ada.streams.root_stream_type stream) => d(this, stream);
-        public override void bob_parentSW(global::ada.streams.root_stream_type stream) => e(this, stream);
+        public override void bob_parentSR(global::ada.streams.root_stream_type stream) => read_from(this, stream);
+        public override void bob_parentSW(global::ada.streams.root_stream_type stream) => write_to(this, stream);
         /// <summary>
         /// Reads into a newly initialized item, then returns a deep copy of it. The caller never
         /// gets the item that was read into.
@@ -318,18 +318,18 @@ namespace test_tag_attribute_pkg {
             global::test_tag_attribute_pkg.bob_child2 item = new global::test_tag_attribute_pkg.bob_child2();
             // Default initialization must run before the read.
             global::test_tag_attribute_pkg_pkg.bob_child2IP(item, true);
-            d(item, stream);
+            read_from(item, stream);
             return _deep_copy(null, item);
         }
         public override global::test_tag_attribute_pkg.bob_parent bob_parentSI(global::ada.streams.root_stream_type stream) {
             return input_from(this, stream);
         }
         public static void output_to(global::test_tag_attribute_pkg.bob_child2 self, global::ada.streams.root_stream_type stream) {
-            e(self, stream);
+            write_to(self, stream);
         }
         public override void bob_parentSO(global::ada.streams.root_stream_type stream) => output_to(this, stream);
         public override bool Oeq(global::test_tag_attribute_pkg.bob_parent other) {
-            return h(this, other);
+            return equals(this, other);
         }
         /// <summary>
         /// Assigning an object to itself is skipped. A source that is not a bob_child2 makes the
@@ -378,26 +378,26 @@ namespace test_tag_attribute_pkg {
         public override long _size() {
             return size_of(this);
         }
-        public override void bob_parentSR(global::ada.streams.root_stream_type stream) => m(this, stream);
-        public override void bob_parentSW(global::ada.streams.root_stream_type stream) => n(this, stream);
+        public override void bob_parentSR(global::ada.streams.root_stream_type stream) => read_from(this, stream);
+        public override void bob_parentSW(global::ada.streams.root_stream_type stream) => write_to(this, stream);
         /// <summary>
         /// Reads into a fresh initialized item and returns a copy, never the item itself.
         /// </summary>
         public static global::test_tag_attribute_pkg.bob_parent input_from(global::test_tag_attribute_pkg.bob_child1 self, global::ada.streams.root_stream_type stream) {
             global::test_tag_attribute_pkg.bob_child1 item = new global::test_tag_attribute_pkg.bob_child1();
             global::test_tag_attribute_pkg_pkg.bob_child1IP(item, true);
-            m(item, stream);
+            read_from(item, stream);
             return _deep_copy(null, item);
         }
         public override global::test_tag_attribute_pkg.bob_parent bob_parentSI(global::ada.streams.root_stream_type stream) {
             return input_from(this, stream);
         }
         public static void output_to(global::test_tag_attribute_pkg.bob_child1 self, global::ada.streams.root_stream_type stream) {
-            n(self, stream);
+            write_to(self, stream);
         }
         public override void bob_parentSO(global::ada.streams.root_stream_type stream) => output_to(this, stream);
         public override bool Oeq(global::test_tag_attribute_pkg.bob_parent other) {
-            return q(this, other);
+            return equals(this, other);
         }
         /// <summary>
         /// A source of any other kind fails the cast and surfaces as program_error. Self-assignment
