@@ -1,7 +1,5 @@
 using System;
 
-using signed_32 = System.Int32;
-
 /// <summary>
 /// Holds one 32-bit value per runtime package spec (S) or body (B); _elabs fills them all, and
 /// nothing in this class reads them back.
@@ -9,199 +7,199 @@ using signed_32 = System.Int32;
 [Serializable]
 public sealed class ada_test_task_termination_pkg
 {
-    public static signed_32 test_task_terminationB;
+    public static int test_task_terminationB;
 
-    public static signed_32 system__standard_libraryB;
+    public static int system__standard_libraryB;
 
-    public static signed_32 system__standard_libraryS;
+    public static int system__standard_libraryS;
 
-    public static signed_32 adaS;
+    public static int adaS;
 
-    public static signed_32 ada__calendar__delaysB;
+    public static int ada__calendar__delaysB;
 
-    public static signed_32 ada__calendar__delaysS;
+    public static int ada__calendar__delaysS;
 
-    public static signed_32 ada__calendarB;
+    public static int ada__calendarB;
 
-    public static signed_32 ada__calendarS;
+    public static int ada__calendarS;
 
-    public static signed_32 ada__exceptionsB;
+    public static int ada__exceptionsB;
 
-    public static signed_32 ada__exceptionsS;
+    public static int ada__exceptionsS;
 
-    public static signed_32 systemS;
+    public static int systemS;
 
-    public static signed_32 system__secondary_stackB;
+    public static int system__secondary_stackB;
 
-    public static signed_32 system__secondary_stackS;
+    public static int system__secondary_stackS;
 
-    public static signed_32 system__soft_linksB;
+    public static int system__soft_linksB;
 
-    public static signed_32 system__soft_linksS;
+    public static int system__soft_linksS;
 
-    public static signed_32 system__parametersB;
+    public static int system__parametersB;
 
-    public static signed_32 system__parametersS;
+    public static int system__parametersS;
 
-    public static signed_32 system__stack_checkingB;
+    public static int system__stack_checkingB;
 
-    public static signed_32 system__stack_checkingS;
+    public static int system__stack_checkingS;
 
-    public static signed_32 system__storage_elementsB;
+    public static int system__storage_elementsB;
 
-    public static signed_32 system__storage_elementsS;
+    public static int system__storage_elementsS;
 
-    public static signed_32 interfacesS;
+    public static int interfacesS;
 
-    public static signed_32 system__arith_64B;
+    public static int system__arith_64B;
 
-    public static signed_32 system__arith_64S;
+    public static int system__arith_64S;
 
-    public static signed_32 gnatS;
+    public static int gnatS;
 
-    public static signed_32 gnat__exceptionsS;
+    public static int gnat__exceptionsS;
 
-    public static signed_32 system__os_primitivesB;
+    public static int system__os_primitivesB;
 
-    public static signed_32 system__os_primitivesS;
+    public static int system__os_primitivesS;
 
-    public static signed_32 interfaces__javaS;
+    public static int interfaces__javaS;
 
-    public static signed_32 ada__text_ioB;
+    public static int ada__text_ioB;
 
-    public static signed_32 ada__text_ioS;
+    public static int ada__text_ioS;
 
-    public static signed_32 ada__streamsS;
+    public static int ada__streamsS;
 
-    public static signed_32 ada__tagsB;
+    public static int ada__tagsB;
 
-    public static signed_32 ada__tagsS;
+    public static int ada__tagsS;
 
-    public static signed_32 interfaces__c_streamsB;
+    public static int interfaces__c_streamsB;
 
-    public static signed_32 interfaces__c_streamsS;
+    public static int interfaces__c_streamsS;
 
-    public static signed_32 system__file_ioB;
+    public static int system__file_ioB;
 
-    public static signed_32 system__file_ioS;
+    public static int system__file_ioS;
 
-    public static signed_32 ada__finalizationB;
+    public static int ada__finalizationB;
 
-    public static signed_32 ada__finalizationS;
+    public static int ada__finalizationS;
 
-    public static signed_32 system__finalization_rootB;
+    public static int system__finalization_rootB;
 
-    public static signed_32 system__finalization_rootS;
+    public static int system__finalization_rootS;
 
-    public static signed_32 system__stream_attributesB;
+    public static int system__stream_attributesB;
 
-    public static signed_32 system__stream_attributesS;
+    public static int system__stream_attributesS;
 
-    public static signed_32 ada__io_exceptionsS;
+    public static int ada__io_exceptionsS;
 
-    public static signed_32 system__unsigned_typesS;
+    public static int system__unsigned_typesS;
 
-    public static signed_32 system__finalization_implementationB;
+    public static int system__finalization_implementationB;
 
-    public static signed_32 system__finalization_implementationS;
+    public static int system__finalization_implementationS;
 
-    public static signed_32 system__file_control_blockS;
+    public static int system__file_control_blockS;
 
-    public static signed_32 ada__finalization__list_controllerB;
+    public static int ada__finalization__list_controllerB;
 
-    public static signed_32 ada__finalization__list_controllerS;
+    public static int ada__finalization__list_controllerS;
 
-    public static signed_32 system__task_infoB;
+    public static int system__task_infoB;
 
-    public static signed_32 system__task_infoS;
+    public static int system__task_infoS;
 
-    public static signed_32 system__taskingB;
+    public static int system__taskingB;
 
-    public static signed_32 system__taskingS;
+    public static int system__taskingS;
 
-    public static signed_32 system__assertionsB;
+    public static int system__assertionsB;
 
-    public static signed_32 system__assertionsS;
+    public static int system__assertionsS;
 
-    public static signed_32 system__task_primitivesS;
+    public static int system__task_primitivesS;
 
-    public static signed_32 interfaces__java__langS;
+    public static int interfaces__java__langS;
 
-    public static signed_32 interfaces__java__lang__objectS;
+    public static int interfaces__java__lang__objectS;
 
-    public static signed_32 system__task_primitives__operationsB;
+    public static int system__task_primitives__operationsB;
 
-    public static signed_32 system__task_primitives__operationsS;
+    public static int system__task_primitives__operationsS;
 
-    public static signed_32 interfaces__java__lang__priorityS;
+    public static int interfaces__java__lang__priorityS;
 
-    public static signed_32 interfaces__java__lang__threadS;
+    public static int interfaces__java__lang__threadS;
 
-    public static signed_32 system__os_interfaceS;
+    public static int system__os_interfaceS;
 
-    public static signed_32 system__tasking__debugB;
+    public static int system__tasking__debugB;
 
-    public static signed_32 system__tasking__debugS;
+    public static int system__tasking__debugS;
 
-    public static signed_32 interfaces__cB;
+    public static int interfaces__cB;
 
-    public static signed_32 interfaces__cS;
+    public static int interfaces__cS;
 
-    public static signed_32 system__tasking__rendezvousB;
+    public static int system__tasking__rendezvousB;
 
-    public static signed_32 system__tasking__rendezvousS;
+    public static int system__tasking__rendezvousS;
 
-    public static signed_32 system__img_intB;
+    public static int system__img_intB;
 
-    public static signed_32 system__img_intS;
+    public static int system__img_intS;
 
-    public static signed_32 system__string_opsB;
+    public static int system__string_opsB;
 
-    public static signed_32 system__string_opsS;
+    public static int system__string_opsS;
 
-    public static signed_32 system__tasking__entry_callsB;
+    public static int system__tasking__entry_callsB;
 
-    public static signed_32 system__tasking__entry_callsS;
+    public static int system__tasking__entry_callsS;
 
-    public static signed_32 system__tasking__initializationB;
+    public static int system__tasking__initializationB;
 
-    public static signed_32 system__tasking__initializationS;
+    public static int system__tasking__initializationS;
 
-    public static signed_32 system__tasking__task_attributesB;
+    public static int system__tasking__task_attributesB;
 
-    public static signed_32 system__tasking__task_attributesS;
+    public static int system__tasking__task_attributesS;
 
-    public static signed_32 system__tasking__protected_objectsB;
+    public static int system__tasking__protected_objectsB;
 
-    public static signed_32 system__tasking__protected_objectsS;
+    public static int system__tasking__protected_objectsS;
 
-    public static signed_32 system__tasking__protected_objects__entriesB;
+    public static int system__tasking__protected_objects__entriesB;
 
-    public static signed_32 system__tasking__protected_objects__entriesS;
+    public static int system__tasking__protected_objects__entriesS;
 
-    public static signed_32 system__tasking__protected_objects__operationsB;
+    public static int system__tasking__protected_objects__operationsB;
 
-    public static signed_32 system__tasking__protected_objects__operationsS;
+    public static int system__tasking__protected_objects__operationsS;
 
-    public static signed_32 system__tasking__queuingB;
+    public static int system__tasking__queuingB;
 
-    public static signed_32 system__tasking__queuingS;
+    public static int system__tasking__queuingS;
 
-    public static signed_32 system__tasking__utilitiesB;
+    public static int system__tasking__utilitiesB;
 
-    public static signed_32 system__tasking__utilitiesS;
+    public static int system__tasking__utilitiesS;
 
-    public static signed_32 system__tasking__stagesB;
+    public static int system__tasking__stagesB;
 
-    public static signed_32 system__tasking__stagesS;
+    public static int system__tasking__stagesS;
 
-    public static signed_32 system__address_imageB;
+    public static int system__address_imageB;
 
-    public static signed_32 system__address_imageS;
+    public static int system__address_imageS;
 
-    public static signed_32 system__memoryB;
+    public static int system__memoryB;
 
-    public static signed_32 system__memoryS;
+    public static int system__memoryS;
 
     /// <summary>
     /// Sets every package field to a fixed constant. It reads no state, so calling it again only
