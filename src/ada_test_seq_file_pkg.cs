@@ -159,7 +159,7 @@ public sealed class ada_test_seq_file_pkg
 
       // The global runtime settings must be in place before any unit elaborates, which is why this
       // call comes before all the blocks below.
-      mgnat.adalib.GNAT_libc.__gnat_set_globals((int)-1, (int)-1, (byte)98, (byte)32, (byte)32, (byte)32, mgnat.adalib.GNAT_libc.getBytes("nnvvnnnvvnnnnnvnvvvvvvnnnnvnvnnvnnnvnvvnnnnnnvvvnnnnvvnvnnnnnnnnnnnnnn\0"), mgnat.adalib.GNAT_libc.getBytes(""), 0, 0, 0, 0);
+      mgnat.adalib.GNAT_libc.__gnat_set_globals(-1, -1, 98, 32, 32, 32, mgnat.adalib.GNAT_libc.getBytes("nnvvnnnvvnnnnnvnvvvvvvnnnnvnvnnvnnnvnvvnnnnnnvvvnnnnvvnvnnnnnnnnnnnnnn\0"), mgnat.adalib.GNAT_libc.getBytes(""), 0, 0, 0, 0);
       // Installs the handler only when none is installed, so calling adainit again does not
       // install it twice.
       if (mgnat.adalib.GNAT_libc.__gnat_handler_installed == 0)

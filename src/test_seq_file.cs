@@ -30,7 +30,7 @@ public static void _elabb()
       int __S2;
       int __SI3;
       mgnat.adalib.Acc _aggregate_6;
-      mgnat.adalib.Int __subprogram;
+      mgnat.adalib.Int item;
       int type__first;
       int type__last;
       byte[] file_name;
@@ -104,13 +104,13 @@ public static void _elabb()
             // actually present rather than a fixed 256.
             while (((!fileio_end_of_file(fileofchar,__AR))))
             {
-               __subprogram = new mgnat.adalib.Int();
+               item = new mgnat.adalib.Int();
 
-               fileio_read(fileofchar,__subprogram,__AR);
+               fileio_read(fileofchar,item,__AR);
 
                // The element arrives as an Int. Every value written was 0..255, so the byte cast
                // keeps it unchanged for this file.
-               input = (byte)__subprogram.all;
+               input = (byte)item.all;
 
                try
                {
@@ -161,7 +161,7 @@ public static void _elabb()
 
 
 
-      switch (((int)A) - (0))
+      switch (A)
       {
          case 0:
             return 0;
