@@ -440,7 +440,7 @@ public partial class test_record_array2 {
       // make_array reads the element type from this static field, so it must be set immediately
       // before the call.
       mgnat.adalib.array_constructor.type_name = "System.Byte[]";
-      _target = (byte[][][][])(object)mgnat.adalib.array_constructor.make_array(dim0, dim1, dim2);
+      _target = (byte[][][][])mgnat.adalib.array_constructor.make_array(dim0, dim1, dim2);
       int dim3 = tmpp1[0][0].Length;
       foreach (byte[][][] plane in _target)
         foreach (byte[][] row in plane)

@@ -8,9 +8,9 @@ public partial class test_record_array2 {
     __AR_test_record_array_class TB_d = new __AR_test_record_array_class();
     // make_array leaves the strings null: each gets its 7 bytes before anything is written in it.
     mgnat.adalib.array_constructor.type_name = "System.Byte[]";
-    byte[][][][] src = (byte[][][][])(object)mgnat.adalib.array_constructor.make_array(2, 3, 4);
+    byte[][][][] src = (byte[][][][])mgnat.adalib.array_constructor.make_array(2, 3, 4);
     mgnat.adalib.array_constructor.type_name = "System.Byte[]";
-    byte[][][][] dst = (byte[][][][])(object)mgnat.adalib.array_constructor.make_array(2, 3, 4);
+    byte[][][][] dst = (byte[][][][])mgnat.adalib.array_constructor.make_array(2, 3, 4);
     for (int i = 1; i <= 2; i++) {
       for (int j = 1; j <= 3; j++) {
         for (int k = 1; k <= 4; k++) {
