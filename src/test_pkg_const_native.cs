@@ -190,9 +190,9 @@ public sealed class ada_test_pkg_const_native_pkg {
       GNAT_executable_name = new byte[b__2.Length - 0];
       global::System.Array.Copy(b__2, 0, GNAT_executable_name, 0, GNAT_executable_name.Length);
       }
-      GNAT_libc.__gnat_set_globals((Int32)(- 1), (Int32)(- 1), (System.Byte)98, 
-      (System.Byte)32, (System.Byte)32, (System.Byte)32, GNAT_constructor_name__ada, GNAT_executable_name, (Int32)0, 
-      (Int32)0, (Int32) 0, (Int32) 0);
+      GNAT_libc.__gnat_set_globals(- 1, - 1, 98, 
+      32, 32, 32, GNAT_constructor_name__ada, GNAT_executable_name, 0, 
+      0, 0, 0);
       // The handler is installed only when none is present, so calling adainit again does not
       // install a second one.
       if((GNAT_libc.__gnat_handler_installed == 0)) GNAT_libc.__gnat_install_handler();
@@ -595,44 +595,30 @@ public class test_pkg_const_native {
       // peer_pkg._elabs stored.
       w = peer_pkg.title_bar_size;
       size.valuetype2 R_TEMP_19 = new size.valuetype2();
-      int R_TEMP_20 = w;
       // The sum is formed in 64 bits so that an out-of-range result is caught by the check below
       // instead of wrapping; with title_bar_size 40 it is 43.
-      long R_TEMP_21 = ((peer_pkg.title_bar_size + 3L));
+      long height = ((peer_pkg.title_bar_size + 3L));
       // Anything outside the Int32 range raises constraint_error instead of being cast down
       // silently.
-      if (((((R_TEMP_21 < -2147483648)) || ((R_TEMP_21 > 2147483647))))) {
+      if (((((height < int.MinValue)) || ((height > int.MaxValue))))) {
          throw new constraint_error("test_pkg_const_native.adb:11");
       }
       // make_size ignores its first argument and returns a new record, so R_TEMP_19 is never
       // changed; width gets 40 and height gets 43.
-      y = size.valuetype2.make_size(R_TEMP_19, R_TEMP_20, (int)(R_TEMP_21));
+      y = size.valuetype2.make_size(R_TEMP_19, w, (int)(height));
       // Copies y into the existing v field by field instead of rebinding v, so v keeps its own
       // object.
       size.valuetype2.assign(v, y);
       byte[] b__43 = new byte[20];
       GNAT_libc.getBytes("Answer should be 43:", 0, 20, b__43, 0);
-      byte[] R_TEMP_23 = b__43;
-      int R_TEMP_24 = 1;
-      int R_TEMP_25 = 20;
       // The printed value is read from v after the assignment, so it shows whether the copy
       // carried the height across.
-      byte[] R_TEMP_26 = system.img_int_pkg.image_integer(size.valuetype2.height_of(v));
-      int R_TEMP_27 = R_TEMP_26.Length;
-      int R_TEMP_30 = 1;
-      int R_TEMP_31 = R_TEMP_27;
-      int R_TEMP_28 = R_TEMP_30;
-      int R_TEMP_29 = R_TEMP_31;
+      byte[] image = system.img_int_pkg.image_integer(size.valuetype2.height_of(v));
       // Both pieces use 1-based bounds: 1..20 for the label and 1..length for the image, with the
       // upper bound equal to each array's length.
-      byte[] R_TEMP_22 = system.string_ops_pkg.str_concat(R_TEMP_23, 
-      R_TEMP_24, R_TEMP_25, R_TEMP_26, R_TEMP_28, R_TEMP_29);
-      int R_TEMP_32 = R_TEMP_22.Length;
-      int R_TEMP_35 = 1;
-      int R_TEMP_36 = R_TEMP_32;
-      int R_TEMP_33 = R_TEMP_35;
-      int R_TEMP_34 = R_TEMP_36;
-      ada.text_io_pkg.put_line__2(R_TEMP_22, R_TEMP_33, R_TEMP_34);
+      byte[] line = system.string_ops_pkg.str_concat(b__43, 
+      1, 20, image, 1, image.Length);
+      ada.text_io_pkg.put_line__2(line, 1, line.Length);
       _clean(__AR_SL);
     }
     catch (Exception _gen_ex_) {
