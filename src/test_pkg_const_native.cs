@@ -443,10 +443,10 @@ namespace size {
       /// height.
       /// </summary>
       public static valuetype2 make_size(valuetype2 self, int width, int height) {
-        valuetype2 A_TEMP_28 = new valuetype2();
-        A_TEMP_28.height = height;
-        A_TEMP_28.width = width;
-        return A_TEMP_28;
+        valuetype2 result = new valuetype2();
+        result.height = height;
+        result.width = width;
+        return result;
       }
       public virtual valuetype2 new_size(int width, int height) {
         return make_size(this, width, height);
@@ -498,10 +498,10 @@ namespace size {
       /// nor changed.
       /// </summary>
       public static valuetype2 input(valuetype2 self, global::ada.streams.root_stream_type s) {
-        valuetype2 R_TEMP_3 = new valuetype2();
-        size_pkg.valuetype2IP(R_TEMP_3, true);
-        read(R_TEMP_3, s);
-        return _deep_copy(null, R_TEMP_3);
+        valuetype2 item = new valuetype2();
+        size_pkg.valuetype2IP(item, true);
+        read(item, s);
+        return _deep_copy(null, item);
       }
       public virtual valuetype2 valuetype2SI(global::ada.streams.root_stream_type s) {
         return input(this, s);
@@ -594,7 +594,7 @@ public class test_pkg_const_native {
       // The width is taken from the elaborated constant at run time, so it reflects whatever
       // peer_pkg._elabs stored.
       w = peer_pkg.title_bar_size;
-      size.valuetype2 R_TEMP_19 = new size.valuetype2();
+      size.valuetype2 unused_self = new size.valuetype2();
       // The sum is formed in 64 bits so that an out-of-range result is caught by the check below
       // instead of wrapping; with title_bar_size 40 it is 43.
       long height = ((peer_pkg.title_bar_size + 3L));
@@ -603,9 +603,9 @@ public class test_pkg_const_native {
       if (((((height < int.MinValue)) || ((height > int.MaxValue))))) {
          throw new constraint_error("test_pkg_const_native.adb:11");
       }
-      // make_size ignores its first argument and returns a new record, so R_TEMP_19 is never
+      // make_size ignores its first argument and returns a new record, so unused_self is never
       // changed; width gets 40 and height gets 43.
-      y = size.valuetype2.make_size(R_TEMP_19, w, (int)(height));
+      y = size.valuetype2.make_size(unused_self, w, (int)(height));
       // Copies y into the existing v field by field instead of rebinding v, so v keeps its own
       // object.
       size.valuetype2.assign(v, y);
