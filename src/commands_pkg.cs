@@ -103,15 +103,12 @@ public sealed partial class commands_pkg {
         note_set2 = new bool[17];
         note_set3 = new bool[17];
         {
-            byte[] arr_0002 = new byte[160];
+            byte[] names = new byte[160];
             // The literal must keep its 160-byte length because commandI's last entry, 161, marks
             // one past its end.
-            GNAT_libc.getBytes("SCALECHORDTUNEOUTPUTQUITOVERLAYNOTESYNONYMFINGERBOARDTRANSPOSEPOSITIONWITHOUTDISPLAYMODECOMMON_CHORDSKEY_FORANALYSE_CHORDINFOPATTERNPROGRESSIONANALYSE_SCALEHELP", 0, 160, arr_0002, 0);
-            byte[] src = arr_0002;
-            int src_base = 0;
-            int count = (arr_0002).Length;
-            commandS = new byte[count];
-            Array.Copy(src, src_base, commandS, 0, commandS.Length);
+            GNAT_libc.getBytes("SCALECHORDTUNEOUTPUTQUITOVERLAYNOTESYNONYMFINGERBOARDTRANSPOSEPOSITIONWITHOUTDISPLAYMODECOMMON_CHORDSKEY_FORANALYSE_CHORDINFOPATTERNPROGRESSIONANALYSE_SCALEHELP", 0, 160, names, 0);
+            commandS = new byte[names.Length];
+            Array.Copy(names, 0, commandS, 0, commandS.Length);
         };
         // There are 23 offsets for 22 names (values 0 to 21); each name runs from its own offset
         // to the byte before the next one, so SCALE is bytes 1 to 5.
@@ -124,39 +121,33 @@ public sealed partial class commands_pkg {
     /// </summary>
     public static void _elabb() {
         {
-            byte[] arr_0002 = new byte[15];
-            GNAT_libc.getBytes("SCALECHORDNOYES", 0, 15, arr_0002, 0);
-            byte[] src = arr_0002;
-            int src_base = 0;
-            int count = (arr_0002).Length;
-            display_valueS = new byte[count];
-            Array.Copy(src, src_base, display_valueS, 0, display_valueS.Length);
+            byte[] names = new byte[15];
+            GNAT_libc.getBytes("SCALECHORDNOYES", 0, 15, names, 0);
+            display_valueS = new byte[names.Length];
+            Array.Copy(names, 0, display_valueS, 0, display_valueS.Length);
         };
         {
-            byte[] arr_0005 = new byte[5];
-            arr_0005[0] = (byte)1;
-            arr_0005[1] = (byte)6;
-            arr_0005[2] = (byte)11;
-            arr_0005[3] = (byte)13;
-            arr_0005[4] = (byte)16;
-            display_valueI = arr_0005;
+            byte[] offsets = new byte[5];
+            offsets[0] = 1;
+            offsets[1] = 6;
+            offsets[2] = 11;
+            offsets[3] = 13;
+            offsets[4] = 16;
+            display_valueI = offsets;
         };
         {
-            byte[] arr_0008 = new byte[12];
-            GNAT_libc.getBytes("SET1SET2NOTE", 0, 12, arr_0008, 0);
-            byte[] src = arr_0008;
-            int src_base = 0;
-            int count = (arr_0008).Length;
-            display_itemS = new byte[count];
-            Array.Copy(src, src_base, display_itemS, 0, display_itemS.Length);
+            byte[] names = new byte[12];
+            GNAT_libc.getBytes("SET1SET2NOTE", 0, 12, names, 0);
+            display_itemS = new byte[names.Length];
+            Array.Copy(names, 0, display_itemS, 0, display_itemS.Length);
         };
         {
-            byte[] arr_000B = new byte[4];
-            arr_000B[0] = (byte)1;
-            arr_000B[1] = (byte)5;
-            arr_000B[2] = (byte)9;
-            arr_000B[3] = (byte)13;
-            display_itemI = arr_000B;
+            byte[] offsets = new byte[4];
+            offsets[0] = 1;
+            offsets[1] = 5;
+            offsets[2] = 9;
+            offsets[3] = 13;
+            display_itemI = offsets;
         };
         // All three display slots start at 2, so the first fingerboard shows nothing until a
         // scale, chord or note set is given.
@@ -176,20 +167,17 @@ public sealed partial class commands_pkg {
         command_io_default_width = 0;
         command_io_default_setting = 1;
         {
-            byte[] arr_000E = new byte[10];
-            GNAT_libc.getBytes("AUTOMANUAL", 0, 10, arr_000E, 0);
-            byte[] src = arr_000E;
-            int src_base = 0;
-            int count = (arr_000E).Length;
-            mode_typeS = new byte[count];
-            Array.Copy(src, src_base, mode_typeS, 0, mode_typeS.Length);
+            byte[] names = new byte[10];
+            GNAT_libc.getBytes("AUTOMANUAL", 0, 10, names, 0);
+            mode_typeS = new byte[names.Length];
+            Array.Copy(names, 0, mode_typeS, 0, mode_typeS.Length);
         };
         {
-            byte[] arr_0011 = new byte[3];
-            arr_0011[0] = (byte)1;
-            arr_0011[1] = (byte)5;
-            arr_0011[2] = (byte)11;
-            mode_typeI = arr_0011;
+            byte[] offsets = new byte[3];
+            offsets[0] = 1;
+            offsets[1] = 5;
+            offsets[2] = 11;
+            mode_typeI = offsets;
         };
         instrument_io_default_width = 0;
         instrument_io_default_setting = 1;
@@ -217,12 +205,9 @@ public sealed partial class commands_pkg {
     public static void get__2(byte[] from, int from__first, int from__last, mgnat.adalib.Int into) {
         int last = 0;
         {
-            byte[] from_0 = from;
-            int from__first_0 = from__first;
-            int from__last_0 = from__last;
             mgnat.adalib.Int into_0 = new mgnat.adalib.Int();
             mgnat.adalib.Int last_0 = new mgnat.adalib.Int();
-            command_io_get__3(from_0, from__first_0, from__last_0, into_0, last_0);
+            command_io_get__3(from, from__first, from__last, into_0, last_0);
             into.all = into_0.all;
             last = last_0.all;
         };
@@ -254,29 +239,27 @@ public sealed partial class commands_pkg {
         int command = 0;
         byte[] arguments = new byte[100];
         {
-            ada.text_io.text_afcb  from_0_0 = null;
+            ada.text_io.text_afcb  init_file = null;
             try {
                 {
-                    mgnat.adalib.Acc to_0_1 = new mgnat.adalib.Acc();
-                    to_0_1.all = from_0_0;
-                    mgnat.adalib.Acc to_0_0 = to_0_1;
+                    mgnat.adalib.Acc file = new mgnat.adalib.Acc();
+                    file.all = init_file;
                     int file_mode = 0;
                     byte[] name = new byte[11];
                     GNAT_libc.getBytes("guitare.ini", 0, 11, name, 0);
-                    byte[] name_0 = name;
                     int name__first = 1;
                     int name__last = 11;
                     byte[] form = new byte[0];
-                    ada.text_io_pkg.open(to_0_0, file_mode, name_0, name__first, name__last, form, 
+                    ada.text_io_pkg.open(file, file_mode, name, name__first, name__last, form, 
                       1, 0);
-                    from_0_0 = (ada.text_io.text_afcb)(object)to_0_1.all;
+                    init_file = (ada.text_io.text_afcb)file.all;
                 }
-                while (!ada.text_io_pkg.end_of_file(from_0_0)) {
+                while (!ada.text_io_pkg.end_of_file(init_file)) {
                     {
                         // Input is pointed at the file only for the read, then reset to standard
                         // input right away so that commands reading input don't consume the rest
                         // of the file.
-                        ada.text_io_pkg.input = from_0_0;
+                        ada.text_io_pkg.input = init_file;
                         mgnat.adalib.Int into_0 = new mgnat.adalib.Int();
                         mgnat.adalib.Int arguments__last = new mgnat.adalib.Int();
                         get__3(into_0, arguments, 1, 100, arguments__last);
@@ -297,31 +280,31 @@ public sealed partial class commands_pkg {
                         break;
                 }
                 {
-                    mgnat.adalib.Acc from_0_3 = new mgnat.adalib.Acc();
-                    from_0_3.all = from_0_0;
-                    ada.text_io_pkg.close(from_0_3);
-                    from_0_0 = (ada.text_io.text_afcb)(object)from_0_3.all;
+                    mgnat.adalib.Acc file = new mgnat.adalib.Acc();
+                    file.all = init_file;
+                    ada.text_io_pkg.close(file);
+                    init_file = (ada.text_io.text_afcb)file.all;
                 };
                 return finished;
             } catch (ada.io_exceptions.data_error E) {
-                system.soft_links_pkg.update_exception((Exception)(E));
+                system.soft_links_pkg.update_exception(E);
                 // The bad name was read from the file: input goes back to standard input and the
                 // file is closed.
                 ada.text_io_pkg.input = ada.text_io_pkg.standard_input();
-                mgnat.adalib.Acc from_0_4 = new mgnat.adalib.Acc();
-                from_0_4.all = from_0_0;
-                ada.text_io_pkg.close(from_0_4);
+                mgnat.adalib.Acc file = new mgnat.adalib.Acc();
+                file.all = init_file;
+                ada.text_io_pkg.close(file);
                 io_pkg.clear_lower();
-                io_pkg.new_line((byte)(1), 1);
+                io_pkg.new_line(1, 1);
                 {
                     byte[] buffer_0 = new byte[44];
                     GNAT_libc.getBytes("*** ERROR : unknown command into guitare.ini", 0, 44, buffer_0, 0);
                     io_pkg.put_line(buffer_0, 1, 44, 1);
                 };
-                io_pkg.new_line((byte)(1), 1);
+                io_pkg.new_line(1, 1);
                 return true;
             } catch (ada.io_exceptions.name_error E) {
-                system.soft_links_pkg.update_exception((Exception)(E));
+                system.soft_links_pkg.update_exception(E);
                 return false;
             }
         }
@@ -404,13 +387,12 @@ public sealed partial class commands_pkg {
                                 throw new mgnat.adalib.constraint_error("commands.adb:981");
                             // The mode text starts at the position where note parsing stopped; the
                             // slice keeps the original numbering from that position.
-                            int from_scale_0 = last;
-                            byte[] arr_0002 = new byte[arguments__last - from_scale_0 + 1 < 0 ? 
-                              0 : arguments__last - from_scale_0 + 1];
-                            Array.Copy(arguments, from_scale_0 - arguments__first, arr_0002, 0, 
-                              arr_0002.Length);
+                            byte[] mode_text = new byte[arguments__last - last + 1 < 0 ? 
+                              0 : arguments__last - last + 1];
+                            Array.Copy(arguments, last - arguments__first, mode_text, 0, 
+                              mode_text.Length);
                             mgnat.adalib.Int scale_mode = new mgnat.adalib.Int();
-                            commands_pkg.get_scale_mode(arr_0002, from_scale_0, arguments__last, 
+                            commands_pkg.get_scale_mode(mode_text, last, arguments__last, 
                               scale_mode);
                             mode = scale_mode.all;
                             scales_pkg.create(note, my_scale, mode);
@@ -419,13 +401,13 @@ public sealed partial class commands_pkg {
                             // copied, so a failure leaves no half-set state flagged as shown.
                             current_display[0] = 0;
                         } catch (System.SystemException E) {
-                            system.soft_links_pkg.update_exception((Exception)(E));
+                            system.soft_links_pkg.update_exception(E);
                             object save_occurrence;
                             save_occurrence = null;
                             {
-                                mgnat.adalib.Acc to_0_1 = new mgnat.adalib.Acc();
-                                ada.exceptions_pkg.save_occurrence(to_0_1, (object)system.soft_links_pkg.get_current_excep().all);
-                                save_occurrence = to_0_1.all;
+                                mgnat.adalib.Acc saved = new mgnat.adalib.Acc();
+                                ada.exceptions_pkg.save_occurrence(saved, system.soft_links_pkg.get_current_excep().all);
+                                save_occurrence = saved.all;
                             };
                             // On any failure the scale slot is cleared before the error is raised
                             // again, so the fingerboard never shows a stale scale.
@@ -448,7 +430,7 @@ public sealed partial class commands_pkg {
                             GNAT_libc.getBytes("Sorry, there is no scale defined.", 0, 33, buffer_0, 0);
                             io_pkg.put_line(buffer_0, 1, 33, 1);
                         };
-                        io_pkg.new_line((byte)(1), 1);
+                        io_pkg.new_line(1, 1);
                     }
                     break;
                 case 19:
@@ -461,7 +443,7 @@ public sealed partial class commands_pkg {
                             GNAT_libc.getBytes("Sorry, there is no scale defined.", 0, 33, buffer_0, 0);
                             io_pkg.put_line(buffer_0, 1, 33, 1);
                         };
-                        io_pkg.new_line((byte)(1), 1);
+                        io_pkg.new_line(1, 1);
                     }
                     break;
                 case 15:
@@ -504,39 +486,38 @@ public sealed partial class commands_pkg {
                 case 6:
                     if (arguments.Length != 0) {
                         int item;
-                        int i_0 = 1;
+                        int position = 1;
                         item = 0;
                         try {
                             // The loop has no test of its own; it ends only when notes_pkg.get
                             // throws.
                             while (true) {
-                                if (arguments__last >= i_0 && i_0 < arguments__first)
+                                if (arguments__last >= position && position < arguments__first)
                                     throw new mgnat.adalib.constraint_error("commands.adb:1053");
-                                int from_scale = i_0;
-                                byte[] arr_0003 = new byte[arguments__last - from_scale + 1 < 0 ? 
-                                  0 : arguments__last - from_scale + 1];
-                                Array.Copy(arguments, from_scale - arguments__first, arr_0003, 0, 
-                                  arr_0003.Length);
+                                byte[] rest = new byte[arguments__last - position + 1 < 0 ? 
+                                  0 : arguments__last - position + 1];
+                                Array.Copy(arguments, position - arguments__first, rest, 0, 
+                                  rest.Length);
+                                mgnat.adalib.Int note_0 = new mgnat.adalib.Int();
                                 mgnat.adalib.Int last_0 = new mgnat.adalib.Int();
-                                mgnat.adalib.Int last_1 = new mgnat.adalib.Int();
-                                notes_pkg.get(arr_0003, from_scale, arguments__last, last_0, last_1);
-                                item = last_0.all;
-                                i_0 = last_1.all;
+                                notes_pkg.get(rest, position, arguments__last, note_0, last_0);
+                                item = note_0.all;
+                                position = last_0.all;
                                 notes_pkg.set(item, note_set3);
                             }
                         } catch (notes.bad_note_format E) {
-                            system.soft_links_pkg.update_exception((Exception)(E));
+                            system.soft_links_pkg.update_exception(E);
                             object save_occurrence;
                             {
-                                mgnat.adalib.Acc to_0_2 = new mgnat.adalib.Acc();
-                                ada.exceptions_pkg.save_occurrence(to_0_2, (object)system.soft_links_pkg.get_current_excep().all);
-                                save_occurrence = to_0_2.all;
+                                mgnat.adalib.Acc saved = new mgnat.adalib.Acc();
+                                ada.exceptions_pkg.save_occurrence(saved, system.soft_links_pkg.get_current_excep().all);
+                                save_occurrence = saved.all;
                             };
                             notes_pkg.clear(note_set3, false);
                             current_display[2] = 2;
                             ada.exceptions_pkg.reraise_occurrence_always(save_occurrence);
                         } catch (System.SystemException E) {
-                            system.soft_links_pkg.update_exception((Exception)(E));
+                            system.soft_links_pkg.update_exception(E);
                         }
                         current_display[2] = 3;
                     } else {
@@ -594,7 +575,7 @@ public sealed partial class commands_pkg {
                             GNAT_libc.getBytes("Sorry, there is no scale defined.", 0, 33, buffer_0, 0);
                             io_pkg.put_line(buffer_0, 1, 33, 1);
                         };
-                        io_pkg.new_line((byte)(1), 1);
+                        io_pkg.new_line(1, 1);
                     }
                     break;
                 case 17:
@@ -610,27 +591,27 @@ public sealed partial class commands_pkg {
                 default:
                     if (ada.text_io_pkg.is_open(my_output)) {
                         {
-                            mgnat.adalib.Acc to_0_5 = new mgnat.adalib.Acc();
-                            to_0_5.all = (ada.text_io.text_afcb)(object)my_output;
-                            ada.text_io_pkg.close(to_0_5);
-                            my_output = (ada.text_io.text_afcb)(object)to_0_5.all;
+                            mgnat.adalib.Acc output = new mgnat.adalib.Acc();
+                            output.all = my_output;
+                            ada.text_io_pkg.close(output);
+                            my_output = (ada.text_io.text_afcb)output.all;
                         };
                     }
                     return true;
             }
             return false;
         } catch (chords.bad_chord_format E) {
-            system.soft_links_pkg.update_exception((Exception)(E));
+            system.soft_links_pkg.update_exception(E);
             io_pkg.clear_lower();
             {
                 byte[] buffer_0 = new byte[29];
                 GNAT_libc.getBytes("*** ERROR : bad chord format.", 0, 29, buffer_0, 0);
                 io_pkg.put_line(buffer_0, 1, 29, 1);
             };
-            io_pkg.new_line((byte)(1), 1);
+            io_pkg.new_line(1, 1);
             return false;
         } catch (notes.bad_note_format E) {
-            system.soft_links_pkg.update_exception((Exception)(E));
+            system.soft_links_pkg.update_exception(E);
             io_pkg.clear_lower();
             {
                 byte[] buffer_0 = new byte[28];
@@ -644,7 +625,7 @@ public sealed partial class commands_pkg {
             };
             return false;
         } catch (scales.bad_scale_mode E) {
-            system.soft_links_pkg.update_exception((Exception)(E));
+            system.soft_links_pkg.update_exception(E);
             io_pkg.clear_lower();
             {
                 byte[] buffer_0 = new byte[27];
@@ -665,7 +646,7 @@ public sealed partial class commands_pkg {
     /// packed name/offset table.
     /// </summary>
     public static void command_io_get__2(mgnat.adalib.Int item) {
-        ada.text_io.text_afcb from_0 = (ada.text_io.text_afcb)(object)ada.text_io_pkg.current_in.all;
+        ada.text_io.text_afcb from_0 = (ada.text_io.text_afcb)ada.text_io_pkg.current_in.all;
         mgnat.adalib.Int into = new mgnat.adalib.Int();
         command_io_get(from_0, into);
         item.all = into.all;
@@ -680,13 +661,13 @@ public sealed partial class commands_pkg {
         } catch (Exception E) {
             system.soft_links_pkg.update_exception(E);
             mgnat.adalib.Acc occurrence = new mgnat.adalib.Acc();
-            ada.exceptions_pkg.save_occurrence(occurrence, (object)system.soft_links_pkg.get_current_excep().all);
+            ada.exceptions_pkg.save_occurrence(occurrence, system.soft_links_pkg.get_current_excep().all);
             command_io_put__clean(frame);
             GNAT_libc.reraise_occurrence_no_defer(occurrence.all);
         }
     }
     public static void command_io_put__2(int item, int width, int set) {
-        command_io_put((ada.text_io.text_afcb)(object)ada.text_io_pkg.current_out.all, item, width, set);
+        command_io_put((ada.text_io.text_afcb)ada.text_io_pkg.current_out.all, item, width, set);
     }
     public static void command_io_put__3(byte[] to, int to__first, int to__last, int item, int set) {
         __AR_commands.command_io.put__3_class frame = new __AR_commands.command_io.put__3_class();
@@ -697,7 +678,7 @@ public sealed partial class commands_pkg {
         } catch (Exception E) {
             system.soft_links_pkg.update_exception(E);
             mgnat.adalib.Acc occurrence = new mgnat.adalib.Acc();
-            ada.exceptions_pkg.save_occurrence(occurrence, (object)system.soft_links_pkg.get_current_excep().all);
+            ada.exceptions_pkg.save_occurrence(occurrence, system.soft_links_pkg.get_current_excep().all);
             command_io_put__3__clean(frame);
             GNAT_libc.reraise_occurrence_no_defer(occurrence.all);
         }
@@ -708,7 +689,7 @@ public sealed partial class commands_pkg {
     }
 
     public static void instrument_io_get__2(mgnat.adalib.Int item) {
-        ada.text_io.text_afcb from_0 = (ada.text_io.text_afcb)(object)ada.text_io_pkg.current_in.all;
+        ada.text_io.text_afcb from_0 = (ada.text_io.text_afcb)ada.text_io_pkg.current_in.all;
         mgnat.adalib.Int into = new mgnat.adalib.Int();
         instrument_io_get(from_0, into);
         item.all = into.all;
@@ -722,13 +703,13 @@ public sealed partial class commands_pkg {
         } catch (Exception E) {
             system.soft_links_pkg.update_exception(E);
             mgnat.adalib.Acc occurrence = new mgnat.adalib.Acc();
-            ada.exceptions_pkg.save_occurrence(occurrence, (object)system.soft_links_pkg.get_current_excep().all);
+            ada.exceptions_pkg.save_occurrence(occurrence, system.soft_links_pkg.get_current_excep().all);
             instrument_io_put__clean(frame);
             GNAT_libc.reraise_occurrence_no_defer(occurrence.all);
         }
     }
     public static void instrument_io_put__2(int item, int width, int set) {
-        instrument_io_put((ada.text_io.text_afcb)(object)ada.text_io_pkg.current_out.all, item, width, set);
+        instrument_io_put((ada.text_io.text_afcb)ada.text_io_pkg.current_out.all, item, width, set);
     }
     public static void instrument_io_put__3(byte[] to, int to__first, int to__last, int item, int set) {
         __AR_commands.instrument_io.put__3_class frame = new __AR_commands.instrument_io.put__3_class();
@@ -739,7 +720,7 @@ public sealed partial class commands_pkg {
         } catch (Exception E) {
             system.soft_links_pkg.update_exception(E);
             mgnat.adalib.Acc occurrence = new mgnat.adalib.Acc();
-            ada.exceptions_pkg.save_occurrence(occurrence, (object)system.soft_links_pkg.get_current_excep().all);
+            ada.exceptions_pkg.save_occurrence(occurrence, system.soft_links_pkg.get_current_excep().all);
             instrument_io_put__3__clean(frame);
             GNAT_libc.reraise_occurrence_no_defer(occurrence.all);
         }
@@ -756,7 +737,7 @@ public sealed partial class commands_pkg {
         ada.text_io.integer_aux_pkg.put_int(file, item, width, @base);
     }
     public static void fret_range_io_put__2(int item, int width, int @base) {
-        ada.text_io.integer_aux_pkg.put_int((ada.text_io.text_afcb)(object)ada.text_io_pkg.current_out.all, item, width, @base);
+        ada.text_io.integer_aux_pkg.put_int((ada.text_io.text_afcb)ada.text_io_pkg.current_out.all, item, width, @base);
     }
     public static void fret_range_io_put__3(byte[] to, int to__first, int to__last, int item, int @base) {
         ada.text_io.integer_aux_pkg.puts_int(to, to__first, to__last, item, @base);
@@ -781,7 +762,7 @@ public sealed partial class commands_pkg {
         }
     }
     public static void get_fingerboard_mode_fingerboard_io_get__2(mgnat.adalib.Int item, __AR_commands.get_fingerboard_mode_class __AR_SL) {
-        ada.text_io.text_afcb from_0 = (ada.text_io.text_afcb)(object)ada.text_io_pkg.current_in.all;
+        ada.text_io.text_afcb from_0 = (ada.text_io.text_afcb)ada.text_io_pkg.current_in.all;
         mgnat.adalib.Int into = new mgnat.adalib.Int();
         get_fingerboard_mode_fingerboard_io_get(from_0, into, __AR_SL);
         item.all = into.all;
@@ -796,13 +777,13 @@ public sealed partial class commands_pkg {
         } catch (Exception E) {
             system.soft_links_pkg.update_exception(E);
             mgnat.adalib.Acc occurrence = new mgnat.adalib.Acc();
-            ada.exceptions_pkg.save_occurrence(occurrence, (object)system.soft_links_pkg.get_current_excep().all);
+            ada.exceptions_pkg.save_occurrence(occurrence, system.soft_links_pkg.get_current_excep().all);
             get_fingerboard_mode_fingerboard_io_put__clean(frame);
             GNAT_libc.reraise_occurrence_no_defer(occurrence.all);
         }
     }
     public static void get_fingerboard_mode_fingerboard_io_put__2(int item, int width, int set, __AR_commands.get_fingerboard_mode_class __AR_SL) {
-        get_fingerboard_mode_fingerboard_io_put((ada.text_io.text_afcb)(object)ada.text_io_pkg.current_out.all, item, width, set, __AR_SL);
+        get_fingerboard_mode_fingerboard_io_put((ada.text_io.text_afcb)ada.text_io_pkg.current_out.all, item, width, set, __AR_SL);
     }
     public static void get_fingerboard_mode_fingerboard_io_put__3(byte[] to, int to__first, int to__last, int item, int set, __AR_commands.get_fingerboard_mode_class __AR_SL) {
         __AR_commands.get_fingerboard_mode.fingerboard_io.put__3_class frame = new __AR_commands.get_fingerboard_mode.fingerboard_io.put__3_class();
@@ -814,7 +795,7 @@ public sealed partial class commands_pkg {
         } catch (Exception E) {
             system.soft_links_pkg.update_exception(E);
             mgnat.adalib.Acc occurrence = new mgnat.adalib.Acc();
-            ada.exceptions_pkg.save_occurrence(occurrence, (object)system.soft_links_pkg.get_current_excep().all);
+            ada.exceptions_pkg.save_occurrence(occurrence, system.soft_links_pkg.get_current_excep().all);
             get_fingerboard_mode_fingerboard_io_put__3__clean(frame);
             GNAT_libc.reraise_occurrence_no_defer(occurrence.all);
         }
@@ -919,7 +900,7 @@ public sealed partial class commands_pkg {
         }
     }
     public static void get_transpose_scale_mode_io_get__2(mgnat.adalib.Int item, __AR_commands.get_transpose_class __AR_SL) {
-        ada.text_io.text_afcb from_0 = (ada.text_io.text_afcb)(object)ada.text_io_pkg.current_in.all;
+        ada.text_io.text_afcb from_0 = (ada.text_io.text_afcb)ada.text_io_pkg.current_in.all;
         mgnat.adalib.Int into = new mgnat.adalib.Int();
         get_transpose_scale_mode_io_get(from_0, into, __AR_SL);
         item.all = into.all;
@@ -934,13 +915,13 @@ public sealed partial class commands_pkg {
         } catch (Exception E) {
             system.soft_links_pkg.update_exception(E);
             mgnat.adalib.Acc occurrence = new mgnat.adalib.Acc();
-            ada.exceptions_pkg.save_occurrence(occurrence, (object)system.soft_links_pkg.get_current_excep().all);
+            ada.exceptions_pkg.save_occurrence(occurrence, system.soft_links_pkg.get_current_excep().all);
             get_transpose_scale_mode_io_put__clean(frame);
             GNAT_libc.reraise_occurrence_no_defer(occurrence.all);
         }
     }
     public static void get_transpose_scale_mode_io_put__2(int item, int width, int set, __AR_commands.get_transpose_class __AR_SL) {
-        get_transpose_scale_mode_io_put((ada.text_io.text_afcb)(object)ada.text_io_pkg.current_out.all, item, width, set, __AR_SL);
+        get_transpose_scale_mode_io_put((ada.text_io.text_afcb)ada.text_io_pkg.current_out.all, item, width, set, __AR_SL);
     }
     public static void get_transpose_scale_mode_io_put__3(byte[] to, int to__first, int to__last, int item, int set, __AR_commands.get_transpose_class __AR_SL) {
         __AR_commands.get_transpose.scale_mode_io.put__3_class frame = new __AR_commands.get_transpose.scale_mode_io.put__3_class();
@@ -952,7 +933,7 @@ public sealed partial class commands_pkg {
         } catch (Exception E) {
             system.soft_links_pkg.update_exception(E);
             mgnat.adalib.Acc occurrence = new mgnat.adalib.Acc();
-            ada.exceptions_pkg.save_occurrence(occurrence, (object)system.soft_links_pkg.get_current_excep().all);
+            ada.exceptions_pkg.save_occurrence(occurrence, system.soft_links_pkg.get_current_excep().all);
             get_transpose_scale_mode_io_put__3__clean(frame);
             GNAT_libc.reraise_occurrence_no_defer(occurrence.all);
         }
@@ -1070,7 +1051,7 @@ public sealed partial class commands_pkg {
         }
     }
     public static void set_without_option_io_get__2(mgnat.adalib.Int item, __AR_commands.set_without_class __AR_SL) {
-        ada.text_io.text_afcb from_0 = (ada.text_io.text_afcb)(object)ada.text_io_pkg.current_in.all;
+        ada.text_io.text_afcb from_0 = (ada.text_io.text_afcb)ada.text_io_pkg.current_in.all;
         mgnat.adalib.Int into = new mgnat.adalib.Int();
         set_without_option_io_get(from_0, into, __AR_SL);
         item.all = into.all;
@@ -1085,13 +1066,13 @@ public sealed partial class commands_pkg {
         } catch (Exception E) {
             system.soft_links_pkg.update_exception(E);
             mgnat.adalib.Acc occurrence = new mgnat.adalib.Acc();
-            ada.exceptions_pkg.save_occurrence(occurrence, (object)system.soft_links_pkg.get_current_excep().all);
+            ada.exceptions_pkg.save_occurrence(occurrence, system.soft_links_pkg.get_current_excep().all);
             set_without_option_io_put__clean(frame);
             GNAT_libc.reraise_occurrence_no_defer(occurrence.all);
         }
     }
     public static void set_without_option_io_put__2(int item, int width, int set, __AR_commands.set_without_class __AR_SL) {
-        set_without_option_io_put((ada.text_io.text_afcb)(object)ada.text_io_pkg.current_out.all, item, width, set, __AR_SL);
+        set_without_option_io_put((ada.text_io.text_afcb)ada.text_io_pkg.current_out.all, item, width, set, __AR_SL);
     }
     public static void set_without_option_io_put__3(byte[] to, int to__first, int to__last, int item, int set, __AR_commands.set_without_class __AR_SL) {
         __AR_commands.set_without.option_io.put__3_class frame = new __AR_commands.set_without.option_io.put__3_class();
@@ -1103,7 +1084,7 @@ public sealed partial class commands_pkg {
         } catch (Exception E) {
             system.soft_links_pkg.update_exception(E);
             mgnat.adalib.Acc occurrence = new mgnat.adalib.Acc();
-            ada.exceptions_pkg.save_occurrence(occurrence, (object)system.soft_links_pkg.get_current_excep().all);
+            ada.exceptions_pkg.save_occurrence(occurrence, system.soft_links_pkg.get_current_excep().all);
             set_without_option_io_put__3__clean(frame);
             GNAT_libc.reraise_occurrence_no_defer(occurrence.all);
         }
@@ -1127,9 +1108,9 @@ public sealed partial class commands_pkg {
             while (beginning_of_file <= to__last && to[beginning_of_file - to__first] == 32) {
                 beginning_of_file += 1;
             }
-            bool condition = false;
+            bool to_standard = false;
             if (beginning_of_file > to__last)
-                condition = true;
+                to_standard = true;
             else {
                 if (to__last >= beginning_of_file && beginning_of_file < to__first)
                     throw new mgnat.adalib.constraint_error("commands.adb:366");
@@ -1137,26 +1118,26 @@ public sealed partial class commands_pkg {
                 GNAT_libc.getBytes("standard", 0, 8, standard_0, 0);
                 int length_1 = to__last - beginning_of_file + 1 < 0 ? 0 : to__last - beginning_of_file + 1;
                 if (length_1 == standard_0.Length) {
-                    condition = true;
+                    to_standard = true;
                     for (int i_0 = 0; i_0 < length_1; i_0++) {
                         if (to[beginning_of_file - to__first + i_0] != standard_0[i_0]) {
-                            condition = false;
+                            to_standard = false;
                             break;
                         }
                     }
                 }
             }
-            if (condition) {
+            if (to_standard) {
                 {
                     byte[] buffer_0 = new byte[39];
                     GNAT_libc.getBytes("          output set to standard output", 0, 39, buffer_0, 0);
                     ada.text_io_pkg.put_line__2(buffer_0, 1, 39);
                 };
                 if (ada.text_io_pkg.is_open(my_output)) {
-                    mgnat.adalib.Acc to_0_1 = new mgnat.adalib.Acc();
-                    to_0_1.all = my_output;
-                    ada.text_io_pkg.close(to_0_1);
-                    my_output = (ada.text_io.text_afcb)(object)to_0_1.all;
+                    mgnat.adalib.Acc output = new mgnat.adalib.Acc();
+                    output.all = my_output;
+                    ada.text_io_pkg.close(output);
+                    my_output = (ada.text_io.text_afcb)output.all;
                 }
             } else {
                 if (to__last >= beginning_of_file && beginning_of_file < to__first)
@@ -1173,16 +1154,16 @@ public sealed partial class commands_pkg {
                 {
                     // The create call writes its result into my_output. An output file that is
                     // already open is not closed first.
-                    mgnat.adalib.Acc from_0_1 = new mgnat.adalib.Acc();
-                    from_0_1.all = my_output;
+                    mgnat.adalib.Acc output = new mgnat.adalib.Acc();
+                    output.all = my_output;
                     int file_mode = 2;
                     byte[] file_name = new byte[to__last - beginning_of_file + 1 < 0 ? 
                       0 : to__last - beginning_of_file + 1];
                     Array.Copy(to, beginning_of_file - to__first, file_name, 0, file_name.Length);
                     byte[] form = new byte[0];
-                    ada.text_io_pkg.create(from_0_1, file_mode, file_name, beginning_of_file, to__last, 
+                    ada.text_io_pkg.create(output, file_mode, file_name, beginning_of_file, to__last, 
                       form, 1, 0);
-                    my_output = (ada.text_io.text_afcb)(object)from_0_1.all;
+                    my_output = (ada.text_io.text_afcb)output.all;
                 }
                 page_definition_pkg.print_header(my_output);
             }
@@ -1191,7 +1172,7 @@ public sealed partial class commands_pkg {
         } catch (Exception E) {
             system.soft_links_pkg.update_exception(E);
             mgnat.adalib.Acc occurrence = new mgnat.adalib.Acc();
-            ada.exceptions_pkg.save_occurrence(occurrence, (object)system.soft_links_pkg.get_current_excep().all);
+            ada.exceptions_pkg.save_occurrence(occurrence, system.soft_links_pkg.get_current_excep().all);
             change_output__clean(frame);
             GNAT_libc.reraise_occurrence_no_defer(occurrence.all);
         }
@@ -1394,7 +1375,7 @@ public sealed partial class commands_pkg {
         } catch (Exception E) {
             system.soft_links_pkg.update_exception(E);
             mgnat.adalib.Acc occurrence = new mgnat.adalib.Acc();
-            ada.exceptions_pkg.save_occurrence(occurrence, (object)system.soft_links_pkg.get_current_excep().all);
+            ada.exceptions_pkg.save_occurrence(occurrence, system.soft_links_pkg.get_current_excep().all);
             display_fingerboard_display_scale__clean(frame);
             GNAT_libc.reraise_occurrence_no_defer(occurrence.all);
         }
@@ -1425,7 +1406,7 @@ public sealed partial class commands_pkg {
         } catch (Exception E) {
             system.soft_links_pkg.update_exception(E);
             mgnat.adalib.Acc occurrence = new mgnat.adalib.Acc();
-            ada.exceptions_pkg.save_occurrence(occurrence, (object)system.soft_links_pkg.get_current_excep().all);
+            ada.exceptions_pkg.save_occurrence(occurrence, system.soft_links_pkg.get_current_excep().all);
             display_fingerboard_display_chord__clean(frame);
             GNAT_libc.reraise_occurrence_no_defer(occurrence.all);
         }
@@ -1508,7 +1489,7 @@ public sealed partial class commands_pkg {
         }
     }
     public static void display_positions_position_mode_io_get__2(mgnat.adalib.Int item, __AR_commands.display_positions_class __AR_SL) {
-        ada.text_io.text_afcb from_0 = (ada.text_io.text_afcb)(object)ada.text_io_pkg.current_in.all;
+        ada.text_io.text_afcb from_0 = (ada.text_io.text_afcb)ada.text_io_pkg.current_in.all;
         mgnat.adalib.Int into = new mgnat.adalib.Int();
         display_positions_position_mode_io_get(from_0, into, __AR_SL);
         item.all = into.all;
@@ -1523,13 +1504,13 @@ public sealed partial class commands_pkg {
         } catch (Exception E) {
             system.soft_links_pkg.update_exception(E);
             mgnat.adalib.Acc occurrence = new mgnat.adalib.Acc();
-            ada.exceptions_pkg.save_occurrence(occurrence, (object)system.soft_links_pkg.get_current_excep().all);
+            ada.exceptions_pkg.save_occurrence(occurrence, system.soft_links_pkg.get_current_excep().all);
             display_positions_position_mode_io_put__clean(frame);
             GNAT_libc.reraise_occurrence_no_defer(occurrence.all);
         }
     }
     public static void display_positions_position_mode_io_put__2(int item, int width, int set, __AR_commands.display_positions_class __AR_SL) {
-        display_positions_position_mode_io_put((ada.text_io.text_afcb)(object)ada.text_io_pkg.current_out.all, item, width, set, __AR_SL);
+        display_positions_position_mode_io_put((ada.text_io.text_afcb)ada.text_io_pkg.current_out.all, item, width, set, __AR_SL);
     }
     public static void display_positions_position_mode_io_put__3(byte[] to, int to__first, int to__last, int item, int set, __AR_commands.display_positions_class __AR_SL) {
         __AR_commands.display_positions.position_mode_io.put__3_class frame = new __AR_commands.display_positions.position_mode_io.put__3_class();
@@ -1541,7 +1522,7 @@ public sealed partial class commands_pkg {
         } catch (Exception E) {
             system.soft_links_pkg.update_exception(E);
             mgnat.adalib.Acc occurrence = new mgnat.adalib.Acc();
-            ada.exceptions_pkg.save_occurrence(occurrence, (object)system.soft_links_pkg.get_current_excep().all);
+            ada.exceptions_pkg.save_occurrence(occurrence, system.soft_links_pkg.get_current_excep().all);
             display_positions_position_mode_io_put__3__clean(frame);
             GNAT_libc.reraise_occurrence_no_defer(occurrence.all);
         }
@@ -1628,7 +1609,7 @@ public sealed partial class commands_pkg {
         } catch (Exception E) {
             system.soft_links_pkg.update_exception(E);
             mgnat.adalib.Acc occurrence = new mgnat.adalib.Acc();
-            ada.exceptions_pkg.save_occurrence(occurrence, (object)system.soft_links_pkg.get_current_excep().all);
+            ada.exceptions_pkg.save_occurrence(occurrence, system.soft_links_pkg.get_current_excep().all);
             print_info__clean(frame);
             GNAT_libc.reraise_occurrence_no_defer(occurrence.all);
         }
