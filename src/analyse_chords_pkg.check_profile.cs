@@ -90,10 +90,10 @@ public static void analyse_without_note_to_be_checked ( int[] intervals, int not
   for (int i = 1;i <= 11;i++) {
     if (temp[i + 1]) {
       intervals[nindex - 1] = i;
-      int mgnext = nindex + 1;
+      int next_index = nindex + 1;
       // More than six entries would pass the end of the six-slot array.
-      if (nindex + 1 < 1 || mgnext > 7) throw new constraint_error();
-      nindex = mgnext;
+      if (nindex + 1 < 1 || next_index > 7) throw new constraint_error();
+      nindex = next_index;
     }
   }
     // Result is 1 only when the missing note was added.
@@ -104,24 +104,21 @@ public static bool analyse_check_profile ( int special_note,
   byte[] special_attribute, int special_attribute__first, int special_attribute__last,
   __AR_analyse_chords.analyse_class __AR_SL)
     {  bool special_attibute_printed = false;
-bool mgnresult = true;
-int mgntempvar0 = __AR_SL.intervals.Length;
-int[] mgntempvar1 = new int[mgntempvar0];
+bool to_search = true;
+int[] intervals = new int[__AR_SL.intervals.Length];
 // Works on a copy so the deduction never alters __AR_SL.intervals.
-Array.Copy(__AR_SL.intervals, 0, mgntempvar1, 0, mgntempvar0);
-int[] intervals = mgntempvar1;
+Array.Copy(__AR_SL.intervals, 0, intervals, 0, intervals.Length);
   // Zero means no note is deduced and the intervals are checked as they are.
   if (special_note != 0) {
-    int[] intervals_1 = intervals;
     int note = special_note;
     if (note < -1 || note > 11) throw new constraint_error();
-    Int mgnBindAssign0;
-    mgnBindAssign0 = new Int();
-    analyse_without_note_to_be_checked(intervals_1, note, mgnBindAssign0, __AR_SL);
-    mgnresult = mgnBindAssign0.all != 0;
+    Int note_added;
+    note_added = new Int();
+    analyse_without_note_to_be_checked(intervals, note, note_added, __AR_SL);
+    to_search = note_added.all != 0;
   }
   /* Car autrement accord complet ou parasite */
-  if (mgnresult) { {
+  if (to_search) { {
       int[] Source = intervals;
       int[] Target = __AR_SL.chord_rec.profile;
       // Copies Target.Length values, so the source must hold at least that many.
@@ -149,15 +146,14 @@ int[] alteredbass_t;
 alteredbass_t = new int[4];
 int alteredbass_nc = 0;
   alteredbass_nc = 1;
-   int mgnForvar0 = 16;
   // Fills at most four notes, scanning 0 to 16; a fifth present note raises constraint_error, and
   // with fewer than four the remaining slots stay 0.
-  for (int i = 0; i <= mgnForvar0; i++) {
+  for (int i = 0; i <= 16; i++) {
     if (notes_pkg.exist(i, set, 0)) {
       alteredbass_t[alteredbass_nc - 1] = i;
-      int mgnext = alteredbass_nc + 1;
-      if (alteredbass_nc + 1 < 1 || mgnext > 4 + 1) throw new constraint_error();
-      alteredbass_nc = mgnext;
+      int next_index = alteredbass_nc + 1;
+      if (alteredbass_nc + 1 < 1 || next_index > 4 + 1) throw new constraint_error();
+      alteredbass_nc = next_index;
     }
   }
   // The four distinct indices give all 24 orderings of the notes.

@@ -117,8 +117,8 @@ public sealed partial class analyse_chords_pkg {
 			if(number_of_notes==4)alteredbass_analyse(@set);
 			io_pkg.new_line(1, 1);
 			find_name__clean(localFrame);
-		}catch(System.Exception obj0){
-			object occurrence = save_current_occurrence(obj0);
+		}catch(System.Exception find_name_excep){
+			object occurrence = save_current_occurrence(find_name_excep);
 			// The frame is cleaned before the exception is re-raised, so temporaries are finalized
 			// on every exit path.
 			find_name__clean(localFrame);
@@ -208,8 +208,8 @@ public sealed partial class analyse_chords_pkg {
 			analyse_notes(notes_out);
 			io_pkg.new_line(1, 1);
 			synonym__clean(localFrame);
-		}catch(System.Exception obj1){
-			object occurrence = save_current_occurrence(obj1);
+		}catch(System.Exception synonym_excep){
+			object occurrence = save_current_occurrence(synonym_excep);
 			synonym__clean(localFrame);
 			mgnat.adalib.GNAT_libc.reraise_occurrence_no_defer(occurrence);
 		}

@@ -346,7 +346,7 @@ public sealed partial class analyse_chords_pkg{
          } catch(System.Exception init_error) {
             system.soft_links_pkg.update_exception(init_error);
             mgnat.adalib.Acc saved_init=new mgnat.adalib.Acc();
-            ada.exceptions_pkg.save_occurrence(saved_init, (object)system.soft_links_pkg.get_current_excep().all);
+            ada.exceptions_pkg.save_occurrence(saved_init, system.soft_links_pkg.get_current_excep().all);
             system.standard_library_pkg.abort_undefer_direct();
             mgnat.adalib.GNAT_libc.reraise_occurrence_no_defer(saved_init.all);
          }
@@ -363,16 +363,16 @@ public sealed partial class analyse_chords_pkg{
             ada.strings.unbounded.unbounded_string main_text = ada.strings.unbounded.unbounded_string.__n06139a0fed9059e9d79ad0d6(empty_text, main_name, 1, main_name.Length);
             mgnat.adalib.Acc main_list=new mgnat.adalib.Acc();
             main_list.all = frame.analyse_chords_analyse_print_chord_name_B427b_F431b;
-            system.finalization_implementation_pkg.deep_tag_attach(main_list, (object)main_text, (byte)(1));
-            frame.analyse_chords_analyse_print_chord_name_B427b_F431b = (system.finalization_root.root_controlled)(object)main_list.all;
+            system.finalization_implementation_pkg.deep_tag_attach(main_list, main_text, 1);
+            frame.analyse_chords_analyse_print_chord_name_B427b_F431b = (system.finalization_root.root_controlled)main_list.all;
             try{
                system.soft_links_pkg.abort_defer();
-               ada.strings.unbounded.unbounded_string.__n357e3fb530f1936d99197c04(chord_line, (system.finalization_root.empty_root_controlled)main_text);
+               ada.strings.unbounded.unbounded_string.__n357e3fb530f1936d99197c04(chord_line, main_text);
             } catch(System.Exception main_assign_error) {
                system.soft_links_pkg.update_exception(main_assign_error);
                system.soft_links_pkg.update_exception(main_assign_error);
                mgnat.adalib.Acc saved_main_assign=new mgnat.adalib.Acc();
-               ada.exceptions_pkg.save_occurrence(saved_main_assign, (object)system.soft_links_pkg.get_current_excep().all);
+               ada.exceptions_pkg.save_occurrence(saved_main_assign, system.soft_links_pkg.get_current_excep().all);
                system.standard_library_pkg.abort_undefer_direct();
                mgnat.adalib.GNAT_libc.reraise_occurrence_no_defer(saved_main_assign.all);
             }
@@ -380,7 +380,7 @@ public sealed partial class analyse_chords_pkg{
          } catch(System.Exception main_error) {
             system.soft_links_pkg.update_exception(main_error);
             mgnat.adalib.Acc saved_main=new mgnat.adalib.Acc();
-            ada.exceptions_pkg.save_occurrence(saved_main, (object)system.soft_links_pkg.get_current_excep().all);
+            ada.exceptions_pkg.save_occurrence(saved_main, system.soft_links_pkg.get_current_excep().all);
             analyse_print_chord_name_B427b__clean(frame);
             mgnat.adalib.GNAT_libc.reraise_occurrence_no_defer(saved_main.all);
          }
@@ -393,28 +393,28 @@ public sealed partial class analyse_chords_pkg{
                ada.strings.unbounded.unbounded_string with_separator = ada.strings.unbounded.unbounded_string.__nbe40f6b594a6569a86fbad41(chord_line, separator, 1, 4);
                mgnat.adalib.Acc separator_list=new mgnat.adalib.Acc();
                separator_list.all = frame.analyse_chords_analyse_print_chord_name_B437b_F442b;
-               system.finalization_implementation_pkg.deep_tag_attach(separator_list, (object)with_separator, (byte)(1));
-               frame.analyse_chords_analyse_print_chord_name_B437b_F442b = (system.finalization_root.root_controlled)(object)separator_list.all;
+               system.finalization_implementation_pkg.deep_tag_attach(separator_list, with_separator, 1);
+               frame.analyse_chords_analyse_print_chord_name_B437b_F442b = (system.finalization_root.root_controlled)separator_list.all;
                byte[] second_root = notes_pkg.image(__AR_SL.root_note);
                ada.strings.unbounded.unbounded_string with_root = ada.strings.unbounded.unbounded_string.__nbe40f6b594a6569a86fbad41(with_separator, second_root, 1, second_root.Length);
                mgnat.adalib.Acc root_list=new mgnat.adalib.Acc();
                root_list.all = frame.analyse_chords_analyse_print_chord_name_B437b_F442b;
-               system.finalization_implementation_pkg.deep_tag_attach(root_list, (object)with_root, (byte)(1));
-               frame.analyse_chords_analyse_print_chord_name_B437b_F442b = (system.finalization_root.root_controlled)(object)root_list.all;
+               system.finalization_implementation_pkg.deep_tag_attach(root_list, with_root, 1);
+               frame.analyse_chords_analyse_print_chord_name_B437b_F442b = (system.finalization_root.root_controlled)root_list.all;
                mgnat.adalib.standard.access_string second_name = profiles[__AR_SL.idx-1].name2;
                ada.strings.unbounded.unbounded_string with_second_name = ada.strings.unbounded.unbounded_string.__nbe40f6b594a6569a86fbad41(with_root, second_name.all, second_name.first, second_name.last);
                mgnat.adalib.Acc second_name_list=new mgnat.adalib.Acc();
                second_name_list.all = frame.analyse_chords_analyse_print_chord_name_B437b_F442b;
-               system.finalization_implementation_pkg.deep_tag_attach(second_name_list, (object)with_second_name, (byte)(1));
-               frame.analyse_chords_analyse_print_chord_name_B437b_F442b = (system.finalization_root.root_controlled)(object)second_name_list.all;
+               system.finalization_implementation_pkg.deep_tag_attach(second_name_list, with_second_name, 1);
+               frame.analyse_chords_analyse_print_chord_name_B437b_F442b = (system.finalization_root.root_controlled)second_name_list.all;
                try{
                   system.soft_links_pkg.abort_defer();
-                  ada.strings.unbounded.unbounded_string.__n357e3fb530f1936d99197c04(chord_line, (system.finalization_root.empty_root_controlled)with_second_name);
+                  ada.strings.unbounded.unbounded_string.__n357e3fb530f1936d99197c04(chord_line, with_second_name);
                } catch(System.Exception alternative_assign_error) {
                   system.soft_links_pkg.update_exception(alternative_assign_error);
                   system.soft_links_pkg.update_exception(alternative_assign_error);
                   mgnat.adalib.Acc saved_alternative_assign=new mgnat.adalib.Acc();
-                  ada.exceptions_pkg.save_occurrence(saved_alternative_assign, (object)system.soft_links_pkg.get_current_excep().all);
+                  ada.exceptions_pkg.save_occurrence(saved_alternative_assign, system.soft_links_pkg.get_current_excep().all);
                   system.standard_library_pkg.abort_undefer_direct();
                   mgnat.adalib.GNAT_libc.reraise_occurrence_no_defer(saved_alternative_assign.all);
                }
@@ -422,7 +422,7 @@ public sealed partial class analyse_chords_pkg{
             } catch(System.Exception alternative_error) {
                system.soft_links_pkg.update_exception(alternative_error);
                mgnat.adalib.Acc saved_alternative=new mgnat.adalib.Acc();
-               ada.exceptions_pkg.save_occurrence(saved_alternative, (object)system.soft_links_pkg.get_current_excep().all);
+               ada.exceptions_pkg.save_occurrence(saved_alternative, system.soft_links_pkg.get_current_excep().all);
                analyse_print_chord_name_B437b__clean(frame);
                mgnat.adalib.GNAT_libc.reraise_occurrence_no_defer(saved_alternative.all);
             }
@@ -435,21 +435,21 @@ public sealed partial class analyse_chords_pkg{
             ada.strings.unbounded.unbounded_string with_padding = ada.strings.unbounded.unbounded_string.__nbe40f6b594a6569a86fbad41(chord_line, padding, 1, 5);
             mgnat.adalib.Acc padding_list=new mgnat.adalib.Acc();
             padding_list.all = frame.analyse_chords_analyse_print_chord_name_B454b_F459b;
-            system.finalization_implementation_pkg.deep_tag_attach(padding_list, (object)with_padding, (byte)(1));
-            frame.analyse_chords_analyse_print_chord_name_B454b_F459b = (system.finalization_root.root_controlled)(object)padding_list.all;
+            system.finalization_implementation_pkg.deep_tag_attach(padding_list, with_padding, 1);
+            frame.analyse_chords_analyse_print_chord_name_B454b_F459b = (system.finalization_root.root_controlled)padding_list.all;
             ada.strings.unbounded.unbounded_string with_attribute = ada.strings.unbounded.unbounded_string.__nbe40f6b594a6569a86fbad41(with_padding, special_attribute, special_attribute__first, special_attribute__last);
             mgnat.adalib.Acc attribute_list=new mgnat.adalib.Acc();
             attribute_list.all = frame.analyse_chords_analyse_print_chord_name_B454b_F459b;
-            system.finalization_implementation_pkg.deep_tag_attach(attribute_list, (object)with_attribute, (byte)(1));
-            frame.analyse_chords_analyse_print_chord_name_B454b_F459b = (system.finalization_root.root_controlled)(object)attribute_list.all;
+            system.finalization_implementation_pkg.deep_tag_attach(attribute_list, with_attribute, 1);
+            frame.analyse_chords_analyse_print_chord_name_B454b_F459b = (system.finalization_root.root_controlled)attribute_list.all;
             try{
                system.soft_links_pkg.abort_defer();
-               ada.strings.unbounded.unbounded_string.__n357e3fb530f1936d99197c04(chord_line, (system.finalization_root.empty_root_controlled)with_attribute);
+               ada.strings.unbounded.unbounded_string.__n357e3fb530f1936d99197c04(chord_line, with_attribute);
             } catch(System.Exception attribute_assign_error) {
                system.soft_links_pkg.update_exception(attribute_assign_error);
                system.soft_links_pkg.update_exception(attribute_assign_error);
                mgnat.adalib.Acc saved_attribute_assign=new mgnat.adalib.Acc();
-               ada.exceptions_pkg.save_occurrence(saved_attribute_assign, (object)system.soft_links_pkg.get_current_excep().all);
+               ada.exceptions_pkg.save_occurrence(saved_attribute_assign, system.soft_links_pkg.get_current_excep().all);
                system.standard_library_pkg.abort_undefer_direct();
                mgnat.adalib.GNAT_libc.reraise_occurrence_no_defer(saved_attribute_assign.all);
             }
@@ -457,7 +457,7 @@ public sealed partial class analyse_chords_pkg{
          } catch(System.Exception attribute_error) {
             system.soft_links_pkg.update_exception(attribute_error);
             mgnat.adalib.Acc saved_attribute=new mgnat.adalib.Acc();
-            ada.exceptions_pkg.save_occurrence(saved_attribute, (object)system.soft_links_pkg.get_current_excep().all);
+            ada.exceptions_pkg.save_occurrence(saved_attribute, system.soft_links_pkg.get_current_excep().all);
             analyse_print_chord_name_B454b__clean(frame);
             mgnat.adalib.GNAT_libc.reraise_occurrence_no_defer(saved_attribute.all);
          }
@@ -477,7 +477,7 @@ public sealed partial class analyse_chords_pkg{
       } catch(System.Exception print_error) {
          system.soft_links_pkg.update_exception(print_error);
          mgnat.adalib.Acc saved_print=new mgnat.adalib.Acc();
-         ada.exceptions_pkg.save_occurrence(saved_print, (object)system.soft_links_pkg.get_current_excep().all);
+         ada.exceptions_pkg.save_occurrence(saved_print, system.soft_links_pkg.get_current_excep().all);
          analyse_print_chord_name__clean(frame);
          mgnat.adalib.GNAT_libc.reraise_occurrence_no_defer(saved_print.all);
          analyse_print_chord_name__clean(frame);

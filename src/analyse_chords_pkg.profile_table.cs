@@ -51,8 +51,6 @@ public sealed partial class analyse_chords_pkg
 		table[36] = make_chord(new int[]{3,7,-1,-1,-1,-1}, "m", null, "minor triad");
 		table[37] = make_chord(new int[]{3,7,2,-1,-1,-1}, "m/add9", "m/9", "minor triad plus 9th");
 		table[38] = make_chord(new int[]{3,7,9,-1,-1,-1}, "m6", null, "minor triad plus 6th");
-		// The plain major triad has an empty short symbol. chord_string turns it into a
-		// zero-length string, so only the root name is shown, and "maj" is the alternative.
 		table[39] = make_chord(new int[]{3,7,9,2,-1,-1}, "m6/add9", "m6/9", "minor triad plus 6th and 9th");
 		table[40] = make_chord(new int[]{3,7,9,10,-1,-1}, "m6/7", null, "minor triad plus 6th, minor 7th");
 		table[41] = make_chord(new int[]{3,7,9,10,5,-1}, "m6/7/11", null, "minor triad plus 6th and 11th, minor 7th");
@@ -63,6 +61,8 @@ public sealed partial class analyse_chords_pkg
 		table[46] = make_chord(new int[]{4,6,7,-1,-1,-1}, "add#11", null, "major triad, augmented 11th");
 		table[47] = make_chord(new int[]{4,6,7,11,-1,-1}, "maj7/#11", null, "major triad, major 7th, augmented 11th");
 		table[48] = make_chord(new int[]{4,6,10,-1,-1,-1}, "7(b5)", null, "minor 7th, flat 5th");
+		// The plain major triad has an empty short symbol. chord_string turns it into a
+		// zero-length string, so only the root name is shown, and "maj" is the alternative.
 		table[49] = make_chord(new int[]{4,7,-1,-1,-1,-1}, "", "maj", "major triad");
 		table[50] = make_chord(new int[]{4,7,9,-1,-1,-1}, "6", null, "major triad plus 6th");
 		table[51] = make_chord(new int[]{4,7,9,10,-1,-1}, "6/7", null, "major triad plus 6th, minor 7th");

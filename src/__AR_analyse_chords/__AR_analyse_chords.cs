@@ -202,7 +202,7 @@ namespace analyse_chords
             if (_target.profile == null || _target.profile.Length != _source.profile.Length) _target.profile = new int[_source.profile.Length];
             // Copies exactly the length of the target array, which is never shorter than the
             // source. When the lengths already match, the existing array is reused and overwritten
-            // in place. Otherwise line 188 allocates a fresh array. For example, a 4-element
+            // in place. Otherwise a fresh array is allocated. For example, a 4-element
             // source profile copied into a target holding 6 elements gets a new 4-element array.
             Array.Copy(_source.profile, 0, _target.profile, 0, _target.profile.Length);
          }
