@@ -11,7 +11,7 @@ public static void analyse_without_note_to_be_checked ( int[] intervals, int not
 {
   // One slot per interval value shifted by one, so slot 0 stands for the -1 end marker and slot k
   // for interval k-1.
-  bool[] temp = { 
+  bool[] present = { 
     false, false, false, false, false, false, false, false, false, false, false, false, 
     false
   };
@@ -34,19 +34,19 @@ public static void analyse_without_note_to_be_checked ( int[] intervals, int not
   for (int i = 1; i <= 6;i++) {
     // Only -1 to 11 may be indexed, which keeps the shifted index within 0 to 12.
     if (intervals[i - 1] < -1 || intervals[i - 1] > 11) throw new constraint_error("analyse_chords.adb:375");
-    temp[intervals[i - 1] + 1] = true;
+    present[intervals[i - 1] + 1] = true;
   }
   /* L'accord est ou est une branche de l'arbre des accords analys‚s */
   /* En cas de d‚sordre des notes On calcule les temins de sature    */
-  if (temp[note + 1]) return;
-  if (temp[11] || temp[12]) sixt = true;
+  if (present[note + 1]) return;
+  if (present[11] || present[12]) sixt = true;
   /* M13 ou IIm (sixt a faux pour la branche M01M001 avec sixte sur sensible) */
   /* tierces 'M' ,'m' ou augment‚e  */
-  if (temp[3] || temp[2] || temp[4]) tieriz = true;
+  if (present[3] || present[2] || present[4]) tieriz = true;
   /* quintes 'J' ou diminuées  */
-  if (temp[6] || temp[7]) quintz = true;
+  if (present[6] || present[7]) quintz = true;
   /* Septieme ajout‚e en cas de d‚sorde */
-  if (temp[10] || temp[9]) septz = true;
+  if (present[10] || present[9]) septz = true;
   /* Bar est possible en M ou en O0 mais il faut ajouter la septieme */
   if (note < -1 || note > 11) throw new constraint_error("analyse_chords.adb:403");
   // Each accepted case marks the note itself (slot note+1), and only when the flag it depends on
@@ -54,27 +54,27 @@ public static void analyse_without_note_to_be_checked ( int[] intervals, int not
   switch (note) {
     case 10:
     /* C'est un bar */
-    if (tieriz) temp[11] = true;  /* septieme ajout‚e */
+    if (tieriz) present[11] = true;  /* septieme ajout‚e */
     else return;
     break;
     case 7:
     /* quinte juste */
-    if (sixt) temp[8] = true;  /* quinte ajout‚e */
+    if (sixt) present[8] = true;  /* quinte ajout‚e */
     else return;
     break;
     case 5:
     /* est un bar => Ajouter la quinte JMajeur01 ou O0 01 */
-    if (septz) temp[6] = true;  /* quinte ajout‚e */
+    if (septz) present[6] = true;  /* quinte ajout‚e */
     else return;
     break;
     case 4:
     /* tierce majeure  */
-    if (sixt) temp[5] = true;  /* tierce ajout‚e */
+    if (sixt) present[5] = true;  /* tierce ajout‚e */
     else return;
     break;
     case 2:
     /* tierce mineure  */
-    if (quintz) temp[3] = true;  /* tierce 'm' ajout‚e */
+    if (quintz) present[3] = true;  /* tierce 'm' ajout‚e */
     else return;
     break;
     default:
@@ -88,7 +88,7 @@ public static void analyse_without_note_to_be_checked ( int[] intervals, int not
   }
   // Rebuilds the list in ascending order from interval 1 to 11, leaving -1 after the last entry.
   for (int i = 1;i <= 11;i++) {
-    if (temp[i + 1]) {
+    if (present[i + 1]) {
       intervals[nindex - 1] = i;
       int next_index = nindex + 1;
       // More than six entries would pass the end of the six-slot array.
