@@ -364,7 +364,7 @@ public sealed partial class commands_pkg {
     public static bool execute(int command, byte[] arguments, int arguments__first, int arguments__last) {
         try {
             // Only values 0 to 21 are command numbers.
-            if ((command - 0 < 0 || command - 0 > 21))
+            if (command < 0 || command > 21)
                 throw new mgnat.adalib.constraint_error("commands.adb:970");
             switch (command) {
                 // SCALE: the argument is a root note, optionally followed by a mode; with no
