@@ -3,45 +3,8 @@ public sealed partial class scales_pkg {
 public static byte[] scale_modeS;
 public static int[] scale_modeI;
 public static int[][] scales_progression;
-public static int J89b;
-public static int J90b;
-public static int J91b;
-public static int J92b;
-public static int J93b;
-public static int J94b;
-public static int J95b;
-public static int J96b;
-public static int J97b;
-public static int J98b;
-public static int J99b;
-public static int J100b;
-public static int J101b;
-public static int J102b;
-public static int J103b;
-public static int J104b;
-public static int J105b;
-public static int J106b;
-public static int J107b;
-public static int J108b;
-public static int J109b;
-public static int J110b;
-public static int J111b;
-public static int J112b;
-public static int J113b;
-public static int J114b;
-public static int J115b;
-public static int J116b;
-public static int J117b;
-public static int J118b;
-public static int J119b;
-public static int J120b;
-public static int J121b;
-public static int J122b;
-public static int J123b;
-public static int J124b;
-public static int J125b;
 public static int[] scales_size;
-public static int B_6_st;
+public static int semitone_total;
 public static object B_6_L_8_B222b_B225b_E224b;
 public scales_pkg() {
 }
@@ -53,7 +16,7 @@ public static void _elabs() {
 byte[] names = new byte[375];
 GNAT_libc.getBytes("MAJORMINORIONIANAEOLIANDORIANPHRYGIANLYDIANMIXOLYDIANLOCRIANWHOLEHARMONIC_MINORDIMINISHEDBLUESPENTATONIC_MAJORPENTATONIC_MINORNEAPOLITAN_MAJORNEAPOLITAN_MINORENIGMATICHUNGARIAN_MINORCHROMATICKUMOIMELODICHARMONIC_MAJORHUNGARIAN_MAJORENIGMATIC_MINORCOMPOSITEIIPERSIANHIROJOSHIAUGMENTEDPELOGDOMINANT_SUSSPANISHIONIAN_B5LOCRIAN_7BEBOP_LOCRIANBEBOP_DOMINANTBEBOP_DORIANBEBOP_MAJOR", 0, 375, names, 0);
 byte[] names_copy = new byte[names.Length];
-System.Array.Copy((System.Array)names, 0, (System.Array)names_copy, 0, names_copy.Length);
+System.Array.Copy(names, 0, names_copy, 0, names_copy.Length);
 scale_modeS = names_copy;
 // Offsets into scale_modeS where each mode name starts, 1-based and indexed by mode number. Name i
 // spans scale_modeI[i] to scale_modeI[i+1]-1, so MAJOR is 1..5 and MINOR is 6..10. The extra last
@@ -133,13 +96,13 @@ __AR_scales.image_class frame = new __AR_scales.image_class();
 frame.F166b = null;
 byte[] text;
 try {
-ada.strings.unbounded.unbounded_string len = new ada.strings.unbounded.unbounded_string();
-ada.strings.unbounded_pkg._init_proc(len, true);
+ada.strings.unbounded.unbounded_string result = new ada.strings.unbounded.unbounded_string();
+ada.strings.unbounded_pkg._init_proc(result, true);
 try {
 // Abort is deferred around the controlled-object initialization so that it cannot be interrupted
 // halfway. The exception handlers re-raise only after abort is undeferred.
 system.soft_links_pkg.abort_defer.Invoke();
-ada.strings.unbounded.unbounded_string.__n7acba2178b7960ab610deea9(len);
+ada.strings.unbounded.unbounded_string.__n7acba2178b7960ab610deea9(result);
 } catch (System.Exception init_error) {
 system.soft_links_pkg.update_exception.Invoke((object)init_error);
 Acc saved = new Acc();
@@ -171,7 +134,7 @@ system.finalization_implementation_pkg.deep_tag_attach(title_tag, (object)title_
 frame.scales_image_B170b_F177b = (system.finalization_root.root_controlled)title_tag.all;
 try {
 system.soft_links_pkg.abort_defer.Invoke();
-ada.strings.unbounded.unbounded_string.__n357e3fb530f1936d99197c04(len, (system.finalization_root.empty_root_controlled)title_string);
+ada.strings.unbounded.unbounded_string.__n357e3fb530f1936d99197c04(result, (system.finalization_root.empty_root_controlled)title_string);
 } catch (System.Exception assign_error) {
 system.soft_links_pkg.update_exception.Invoke((object)assign_error);
 system.soft_links_pkg.update_exception.Invoke((object)assign_error);
@@ -194,7 +157,7 @@ for (int l = 1; l <= note_count; l++)
 {frame.scales_image_L_2_B185b_F189b = null;
 try {
 byte[] nom_out = notes_pkg.image(item.scale_notes[l - 1]);
-ada.strings.unbounded.unbounded_string with_note = ada.strings.unbounded.unbounded_string.__nbe40f6b594a6569a86fbad41(len, nom_out, 1, nom_out.Length);
+ada.strings.unbounded.unbounded_string with_note = ada.strings.unbounded.unbounded_string.__nbe40f6b594a6569a86fbad41(result, nom_out, 1, nom_out.Length);
 Acc note_tag = new Acc();
 note_tag.all = frame.scales_image_L_2_B185b_F189b;
 system.finalization_implementation_pkg.deep_tag_attach(note_tag, (object)with_note, (byte)1);
@@ -206,7 +169,7 @@ system.finalization_implementation_pkg.deep_tag_attach(space_tag, (object)with_s
 frame.scales_image_L_2_B185b_F189b = (system.finalization_root.root_controlled)space_tag.all;
 try {
 system.soft_links_pkg.abort_defer.Invoke();
-ada.strings.unbounded.unbounded_string.__n357e3fb530f1936d99197c04(len, (system.finalization_root.empty_root_controlled)with_space);
+ada.strings.unbounded.unbounded_string.__n357e3fb530f1936d99197c04(result, (system.finalization_root.empty_root_controlled)with_space);
 } catch (System.Exception assign_error) {
 system.soft_links_pkg.update_exception.Invoke((object)assign_error);
 system.soft_links_pkg.update_exception.Invoke((object)assign_error);
@@ -226,7 +189,7 @@ GNAT_libc.reraise_occurrence_no_defer(saved.all);
 image_L_2_B185b__clean(frame);
 }
 // Only the first size entries of scale_notes are printed, not the second copy.
-text = ada.strings.unbounded.unbounded_string.__na1e13f2f1571071a76901653(len);
+text = ada.strings.unbounded.unbounded_string.__na1e13f2f1571071a76901653(result);
 image__clean(frame);
 } catch (System.Exception error) {
 system.soft_links_pkg.update_exception.Invoke((object)error);
@@ -243,9 +206,9 @@ return text;
 public static void put(scales.scale_type item) {
 __AR_scales.put_class frame = new __AR_scales.put_class();
 try {
-byte[] tk;
-tk = image(item);
-ada.text_io_pkg.put__4(tk, 1, tk.Length);
+byte[] text;
+text = image(item);
+ada.text_io_pkg.put__4(text, 1, text.Length);
 put__clean(frame);
 } catch (System.Exception error) {
 system.soft_links_pkg.update_exception.Invoke((object)error);
@@ -264,9 +227,9 @@ try {
 notes_pkg.put(item.key, 2);
 ada.text_io_pkg.put__2((byte)' ');
 if (item.mode < 0 || item.mode > 37) throw new mgnat.adalib.constraint_error("scales.adb:179");
-byte[] tz;
-tz = system.img_enum_pkg.image_enumeration_16(item.mode, scale_modeS, 1, 375, (object)scale_modeI);
-ada.text_io_pkg.put__4(tz, 1, tz.Length);
+byte[] mode_name;
+mode_name = system.img_enum_pkg.image_enumeration_16(item.mode, scale_modeS, 1, 375, (object)scale_modeI);
+ada.text_io_pkg.put__4(mode_name, 1, mode_name.Length);
 put_name__clean(frame);
 } catch (System.Exception error) {
 system.soft_links_pkg.update_exception.Invoke((object)error);
@@ -303,7 +266,7 @@ throw new scales.bad_scale_mode("scales.adb:197");
 /// </summary>
 public static int[] get_scale_notes(scales.scale_type from) {
 int[] scale_copy = new int[from.scale_notes.Length];
-System.Array.Copy((System.Array)from.scale_notes, 0, (System.Array)scale_copy, 0, scale_copy.Length);
+System.Array.Copy(from.scale_notes, 0, scale_copy, 0, scale_copy.Length);
 return scale_copy;
 }
 
@@ -324,7 +287,7 @@ for (int index = 1; index <= note_count; index++)
 {notes_pkg.set(from.scale_notes[index - 1], notes);
 }
 bool[] notes_copy = new bool[notes.Length];
-System.Array.Copy((System.Array)notes, 0, (System.Array)notes_copy, 0, notes_copy.Length);
+System.Array.Copy(notes, 0, notes_copy, 0, notes_copy.Length);
 return notes_copy;
 }
 
@@ -358,12 +321,12 @@ int next_note = 0;
 // and draws nothing.
 if (numero > scales_size[from.mode])
 {ada.text_io_pkg.new_line__2(1);
-byte[] r = new byte[50];
-GNAT_libc.getBytes("The pattern number can't be larger than the number", 0, 50, r, 0);
-ada.text_io_pkg.put_line__2(r, 1, 50);
-byte[] w = new byte[24];
-GNAT_libc.getBytes("of notes into the scale.", 0, 24, w, 0);
-ada.text_io_pkg.put_line__2(w, 1, 24);
+byte[] first_line = new byte[50];
+GNAT_libc.getBytes("The pattern number can't be larger than the number", 0, 50, first_line, 0);
+ada.text_io_pkg.put_line__2(first_line, 1, 50);
+byte[] second_line = new byte[24];
+GNAT_libc.getBytes("of notes into the scale.", 0, 24, second_line, 0);
+ada.text_io_pkg.put_line__2(second_line, 1, 24);
 ada.text_io_pkg.new_line__2(1);
 }
 else
@@ -439,7 +402,7 @@ _init.scale_notes = new int[24];
 /// </summary>
 private static int set_progression(int mode, params int[] steps) {
 int index = steps.Length;
-System.Array.Copy((System.Array)steps, 0, (System.Array)scales_progression[mode], 0, steps.Length);
+System.Array.Copy(steps, 0, scales_progression[mode], 0, steps.Length);
 while (index < 12) {
 index++;
 scales_progression[mode][index - 1] = 6;
@@ -452,53 +415,53 @@ int[][] progression = new int[38][];
 for (int row = 0; row < progression.Length; row++)
 progression[row] = new int[12];
 scales_progression = progression;
-J89b = set_progression(0, 1, 1, 0, 1, 1, 1, 0);
-J90b = set_progression(1, 1, 0, 1, 1, 0, 1, 1);
-J91b = set_progression(2, 1, 1, 0, 1, 1, 1, 0);
-J92b = set_progression(3, 1, 0, 1, 1, 0, 1, 1);
-J93b = set_progression(4, 1, 0, 1, 1, 1, 0, 1);
-J94b = set_progression(5, 0, 1, 1, 1, 0, 1, 1);
-J95b = set_progression(6, 1, 1, 1, 0, 1, 1, 0);
-J96b = set_progression(7, 1, 1, 0, 1, 1, 0, 1);
-J97b = set_progression(8, 0, 1, 1, 0, 1, 1, 1);
-J98b = set_progression(9, 1, 1, 1, 1, 1, 1);
-J99b = set_progression(10, 1, 0, 1, 1, 0, 4, 0);
-J100b = set_progression(11, 1, 0, 1, 0, 1, 0, 1, 0);
-J101b = set_progression(12, 4, 1, 0, 0, 4, 1);
-J102b = set_progression(13, 1, 1, 4, 1, 4);
-J103b = set_progression(14, 4, 1, 1, 4, 1);
-J104b = set_progression(15, 0, 1, 1, 1, 1, 1, 0);
-J105b = set_progression(16, 0, 1, 1, 1, 0, 4, 0);
-J106b = set_progression(17, 0, 4, 1, 1, 1, 0, 0);
-J107b = set_progression(18, 1, 0, 4, 0, 0, 4, 0);
+set_progression(0, 1, 1, 0, 1, 1, 1, 0);
+set_progression(1, 1, 0, 1, 1, 0, 1, 1);
+set_progression(2, 1, 1, 0, 1, 1, 1, 0);
+set_progression(3, 1, 0, 1, 1, 0, 1, 1);
+set_progression(4, 1, 0, 1, 1, 1, 0, 1);
+set_progression(5, 0, 1, 1, 1, 0, 1, 1);
+set_progression(6, 1, 1, 1, 0, 1, 1, 0);
+set_progression(7, 1, 1, 0, 1, 1, 0, 1);
+set_progression(8, 0, 1, 1, 0, 1, 1, 1);
+set_progression(9, 1, 1, 1, 1, 1, 1);
+set_progression(10, 1, 0, 1, 1, 0, 4, 0);
+set_progression(11, 1, 0, 1, 0, 1, 0, 1, 0);
+set_progression(12, 4, 1, 0, 0, 4, 1);
+set_progression(13, 1, 1, 4, 1, 4);
+set_progression(14, 4, 1, 1, 4, 1);
+set_progression(15, 0, 1, 1, 1, 1, 1, 0);
+set_progression(16, 0, 1, 1, 1, 0, 4, 0);
+set_progression(17, 0, 4, 1, 1, 1, 0, 0);
+set_progression(18, 1, 0, 4, 0, 0, 4, 0);
 // Mode 19 is cleared to all zeros instead of using set_progression, so it has no terminator and
 // gets 12 one-semitone steps.
 System.Array.Clear(scales_progression[19], 0, scales_progression[19].Length);
-J108b = set_progression(20, 1, 0, 5, 1, 4);
-J109b = set_progression(21, 1, 0, 1, 1, 1, 1, 0);
-J110b = set_progression(22, 1, 1, 0, 1, 0, 4, 0);
-J111b = set_progression(23, 4, 0, 1, 0, 1, 0, 1);
-J112b = set_progression(24, 0, 1, 4, 0, 4, 0, 0);
-J113b = set_progression(25, 0, 4, 1, 0, 0, 4, 0);
-J114b = set_progression(26, 0, 4, 0, 0, 1, 4, 0);
-J115b = set_progression(27, 1, 0, 5, 0, 5);
-J116b = set_progression(28, 0, 4, 0, 4, 0, 4);
-J117b = set_progression(29, 0, 1, 0, 4, 0, 5);
-J118b = set_progression(30, 1, 4, 1, 1, 0, 1);
-J119b = set_progression(31, 0, 1, 0, 0, 0, 1, 1, 1);
-J120b = set_progression(32, 1, 1, 0, 0, 4, 1, 0);
-J121b = set_progression(33, 0, 1, 1, 0, 1, 4, 0);
-J122b = set_progression(34, 0, 1, 0, 1, 0, 1, 1, 0);
-J123b = set_progression(35, 0, 1, 1, 0, 1, 1, 0, 0);
-J124b = set_progression(36, 0, 1, 0, 1, 1, 1, 0, 0);
-J125b = set_progression(37, 0, 1, 0, 0, 1, 0, 1, 1);
+set_progression(20, 1, 0, 5, 1, 4);
+set_progression(21, 1, 0, 1, 1, 1, 1, 0);
+set_progression(22, 1, 1, 0, 1, 0, 4, 0);
+set_progression(23, 4, 0, 1, 0, 1, 0, 1);
+set_progression(24, 0, 1, 4, 0, 4, 0, 0);
+set_progression(25, 0, 4, 1, 0, 0, 4, 0);
+set_progression(26, 0, 4, 0, 0, 1, 4, 0);
+set_progression(27, 1, 0, 5, 0, 5);
+set_progression(28, 0, 4, 0, 4, 0, 4);
+set_progression(29, 0, 1, 0, 4, 0, 5);
+set_progression(30, 1, 4, 1, 1, 0, 1);
+set_progression(31, 0, 1, 0, 0, 0, 1, 1, 1);
+set_progression(32, 1, 1, 0, 0, 4, 1, 0);
+set_progression(33, 0, 1, 1, 0, 1, 4, 0);
+set_progression(34, 0, 1, 0, 1, 0, 1, 1, 0);
+set_progression(35, 0, 1, 1, 0, 1, 1, 0, 0);
+set_progression(36, 0, 1, 0, 1, 1, 1, 0, 0);
+set_progression(37, 0, 1, 0, 0, 1, 0, 1, 1);
 scales_size = new int[38];
-B_6_st = 0;
+semitone_total = 0;
 // Start-up check that every mode spans one octave. The codes map to semitones as 0→1, 1→2, 4→3 and
 // 5→4; code 6 ends the scale, and its step position gives the note count. Mode 0 (1,1,0,1,1,1,0)
 // gives 2+2+1+2+2+2+1 = 12 with 7 notes.
 for (int mode = 0; mode <= 37; mode++) {
-B_6_st = 0;
+semitone_total = 0;
 scales_size[mode] = 0;
 for (int step = 1; step <= 12; step++) {
 int interval = scales_progression[mode][step - 1];
@@ -509,16 +472,16 @@ break;
 }
 switch (interval) {
 case 0:
-B_6_st++;
+semitone_total++;
 break;
 case 1:
-B_6_st += 2;
+semitone_total += 2;
 break;
 case 4:
-B_6_st += 3;
+semitone_total += 3;
 break;
 case 5:
-B_6_st += 4;
+semitone_total += 4;
 break;
 }
 }
@@ -527,7 +490,7 @@ break;
 if (scales_size[mode] == 0) scales_size[mode] = 12;
 // A wrong total prints the mode name and raises program_error, so elaboration fails and no code
 // runs with a broken table.
-if (B_6_st != 12) {
+if (semitone_total != 12) {
 ada.text_io_pkg.new_line__2(1);
 try {
 byte[] prefix = new byte[15];
@@ -612,7 +575,7 @@ name_text.last = name.Length;
 name_text.first = 1;
 name_text.all = name;
 byte[] name_copy = new byte[name_text.all.Length];
-System.Array.Copy((System.Array)name_text.all, 0, (System.Array)name_copy, 0, name_copy.Length);
+System.Array.Copy(name_text.all, 0, name_copy, 0, name_copy.Length);
 ada.text_io.enumeration_aux_pkg.put(@file, name_copy, name_text.first, name_text.last, width, @set);
 get_scale_mode_io_put__clean(frame);
 } catch (System.Exception error) {
@@ -642,7 +605,7 @@ name_text.last = name.Length;
 name_text.first = 1;
 name_text.all = name;
 byte[] name_copy = new byte[name_text.all.Length];
-System.Array.Copy((System.Array)name_text.all, 0, (System.Array)name_copy, 0, name_copy.Length);
+System.Array.Copy(name_text.all, 0, name_copy, 0, name_copy.Length);
 ada.text_io.enumeration_aux_pkg.puts(to, to__first, to__last, name_copy, name_text.first, name_text.last, @set);
 get_scale_mode_io_put__3__clean(frame);
 } catch (System.Exception error) {
@@ -667,7 +630,7 @@ public static void get_scale_mode_io_put__3__clean(__AR_scales.@get.scale_mode_i
 public static byte[] analyse_progression_search_version(__AR_scales.analyse_class __AR_SL) {
 byte[] version = __AR_SL.scales_analyse_progression_search_version_number;
 byte[] version_copy = new byte[version.Length];
-System.Array.Copy((System.Array)version, 0, (System.Array)version_copy, 0, version_copy.Length);
+System.Array.Copy(version, 0, version_copy, 0, version_copy.Length);
 return version_copy;
 }
 
