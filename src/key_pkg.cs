@@ -352,8 +352,8 @@ namespace __AR_positions.display
 {
     public class find_position_class : Ada_AR
     {
-        public int R12b;
-        public int R13b;
+        public int range_first;
+        public int range_last;
     }
 
 }

@@ -176,8 +176,8 @@ public sealed partial class positions_pkg
     {
       throw new mgnat.adalib.constraint_error("positions.adb:92");
     }
-    __AR_SL_1.R12b = range_first;
-    __AR_SL_1.R13b = range_last;
+    __AR_SL_1.range_first = range_first;
+    __AR_SL_1.range_last = range_last;
     fingerings_pkg.@set(fingering, string_number, -1, 0);
     for (i = rank; i <= (rank + instrument_pkg.info.fret_range - 1); i++)
     {
@@ -188,7 +188,7 @@ public sealed partial class positions_pkg
           throw new mgnat.adalib.constraint_error();
         }
         fingerings_pkg.@set(fingering, string_number, i, fingerboard[string_number - 1][i].note);
-        if (string_number == __AR_SL_1.R13b)
+        if (string_number == __AR_SL_1.range_last)
         {
           display_find_position_analyse(fingering, rank, __AR_SL_1);
         }
@@ -204,7 +204,7 @@ public sealed partial class positions_pkg
     }
     if (mode == 1)
     {
-      if (string_number == __AR_SL_1.R13b)
+      if (string_number == __AR_SL_1.range_last)
       {
         fingerings_pkg.@set(fingering, string_number, -1, 0);
         display_find_position_analyse(fingering, rank, __AR_SL_1);
@@ -226,9 +226,9 @@ public sealed partial class positions_pkg
   {
     fingerings.position_note[] candidate;
     int analysed, i;
-    int highest_min_index_highest, highest_min_index_lowest;
-    bool dummy;
-    mgnat.adalib.Int dummy_1;
+    int fret, lowest_fret;
+    bool exists;
+    mgnat.adalib.Int exists_1;
     mgnat.adalib.Int analysed_1;
     __AR_positions.display_class display_link;
     __AR_positions.display.find_position.analyse_class __AR_SL_1 =
@@ -236,35 +236,35 @@ public sealed partial class positions_pkg
     __AR_SL_1.__AR_Link = __AR_SL;
     candidate = fingerings_pkg.fingerings_Tfingering_typeB_deep_copy(null, 0, fingering, fingering.Length, 0);
     analysed = 0;
-    highest_min_index_highest = 0;
-    highest_min_index_lowest = 24;
-    dummy = false;
+    fret = 0;
+    lowest_fret = 24;
+    exists = false;
     __AR_SL_1.fingering = fingering;
-    for (i = __AR_SL.R12b; i <= __AR_SL.R13b; i++)
+    for (i = __AR_SL.range_first; i <= __AR_SL.range_last; i++)
     {
-      highest_min_index_highest = fingerings_pkg.get_fret(fingering, i);
-      if (highest_min_index_highest != -1)
+      fret = fingerings_pkg.get_fret(fingering, i);
+      if (fret != -1)
       {
-        if (highest_min_index_lowest > highest_min_index_highest)
+        if (lowest_fret > fret)
         {
-          highest_min_index_lowest = highest_min_index_highest;
+          lowest_fret = fret;
         }
       }
     }
-    if (highest_min_index_lowest == rank && display_find_position_analyse_check_notes(__AR_SL_1))
+    if (lowest_fret == rank && display_find_position_analyse_check_notes(__AR_SL_1))
     {
       switch (instrument_pkg.get())
       {
         case 0:
-          fingerings_pkg.analyse(candidate, dummy_1 = new mgnat.adalib.Int(), analysed_1 = new mgnat.adalib.Int());
-          dummy = dummy_1.all != 0;
+          fingerings_pkg.analyse(candidate, exists_1 = new mgnat.adalib.Int(), analysed_1 = new mgnat.adalib.Int());
+          exists = exists_1.all != 0;
           analysed = analysed_1.all;
           break;
         default:
-          dummy = true;
+          exists = true;
           break;
       }
-      if (dummy == true)
+      if (exists == true)
       {
         if (analysed < 0 || analysed > 2)
         {
@@ -294,7 +294,7 @@ public sealed partial class positions_pkg
     note = 0;
     notes_pkg.clear(notes_used, false);
     position_link = (__AR_positions.display.find_position_class)__AR_SL.__AR_Link;
-    for (i_2 = position_link.R12b, stop = position_link.R13b; i_2 <= stop; i_2++)
+    for (i_2 = position_link.range_first, stop = position_link.range_last; i_2 <= stop; i_2++)
     {
       if (fingerings_pkg.get_fret(__AR_SL.fingering, i_2) != -1)
       {
