@@ -680,21 +680,21 @@ public static void analyse_normalise (fingerings.position_note[] fingering, __AR
   // followed them. A played string in state 2 breaks the common shape. Muted strings before the
   // first played string do not count.
   int number_written = 0;
-  // Despite its name, max_fret ends as the lowest played fret, open strings included. candidat is
-  // the lowest non-zero fret, and min_fret is the highest fret.
-  int max_fret = 24;
+  // lowest_fret ends as the lowest played fret, open strings included, and candidat as the lowest
+  // non-zero fret.
+  int lowest_fret = 24;
   int candidat = 24;
-  int min_fret = -1;
+  int highest_fret = -1;
   for (i = 1; i <= 6; i++) {
     if (fingering[i-1].fret!=-1)
      {
-      max_fret = max_fret>fingering[i-1].fret?fingering[i-1].fret:max_fret;
+      lowest_fret = lowest_fret>fingering[i-1].fret?fingering[i-1].fret:lowest_fret;
       if (fingering[i-1].fret!=0)
        {
         __AR_SL.number_of_fretted_string = __AR_SL.number_of_fretted_string+1;
         candidat = candidat<fingering[i-1].fret?candidat:fingering[i-1].fret;
        }
-      min_fret = min_fret<fingering[i-1].fret?fingering[i-1].fret:min_fret;
+      highest_fret = highest_fret<fingering[i-1].fret?fingering[i-1].fret:highest_fret;
       if (number_written==2)
         __AR_SL.is_common = false;
       else
@@ -707,21 +707,21 @@ public static void analyse_normalise (fingerings.position_note[] fingering, __AR
   }
   // With no fretted string, or only open and muted strings, the span stays 0 and no shift is done.
   if (candidat==24
-      || min_fret==-1)
+      || highest_fret==-1)
     return;
   // Example: frets {-1,3,5,5,5,3} give candidat 3 and highest fret 5, so the span is 5-3+1 = 3.
-  int span = min_fret-candidat+1;
+  int span = highest_fret-candidat+1;
   if (span < 1)
     throw new constraint_error();
   __AR_SL.number_of_fret = span;
   // The shift happens only when no string is open and the lowest fret is above 1. {-1,3,5,5,5,3}
   // becomes {-1,1,3,3,3,1}. Any open string keeps the real frets.
-  if (max_fret>1)
+  if (lowest_fret>1)
    {
     for (i = 1; i <= 6; i++) {
       if (fingering[i-1].fret!=-1)
        {
-        int shifted = fingering[i-1].fret-max_fret+1;
+        int shifted = fingering[i-1].fret-lowest_fret+1;
         if (shifted < -1 || shifted > 24)
           throw new constraint_error();
         fingering[i-1].fret = shifted;
@@ -736,14 +736,14 @@ public static void analyse_normalise (fingerings.position_note[] fingering, __AR
 /// easiest level. When no table holds it, exist is 0 and level is left unchanged.
 /// </summary>
 public static void analyse_seek_for (int[] my_position, __AR_fingerings.analyse_class __AR_SL) {
-   bool b = false;
+   bool found = false;
 
    __AR_SL.exist.all = 0;
    int j;
    for (j = 0; j <= 2; j++) {
      fingerings.array_of_position_ptr list = positions[j];
-     b = search_position_search__3 (my_position, list.all, list.first, list.last, search_mode);
-     if (b)
+     found = search_position_search__3 (my_position, list.all, list.first, list.last, search_mode);
+     if (found)
       {
        __AR_SL.level.all = j;
        __AR_SL.exist.all = 1;
