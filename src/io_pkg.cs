@@ -24,8 +24,7 @@ public sealed class io_pkg
     public static void _elabs()
     {
         output_modeS = to_bytes("HELPLOWER", 9);
-        // Parallel to output_modeS: entries 1, 5 and 10 appear to be the start offsets of three
-        // words packed into "HELPLOWER".
+        // The 1-based starts of HELP and LOWER in output_modeS, and 10, one past the end.
         output_modeI = new byte[] { 1, 5, 10 };
     }
 
@@ -199,7 +198,7 @@ public sealed class io_pkg
     public static void positions(positions_io.string_fingering_type[] fingering_line, int current_indic, mgnat.adalib.Int last_fret)
     {
         int len;
-        int fret;
+        int column;
         bool print_ok;
         
         var positions_class = new __AR_io.positions_class();
@@ -209,7 +208,7 @@ public sealed class io_pkg
             len = instrument_pkg.info.number_string * 2 - 1;
             if (len < 1)
                 throw new mgnat.adalib.constraint_error();
-            fret = 0;
+            column = 0;
             positions_class.last_fret = last_fret;
             positions_class.len = len;
     
@@ -228,15 +227,15 @@ public sealed class io_pkg
 
             for (int i = 1; i <= (current_indic - 1); i += 1)
             {
-                fret = ((i - 1) * 14 + 1);
-                ada.text_io_pkg.col__2 = fret;
+                column = ((i - 1) * 14 + 1);
+                ada.text_io_pkg.col__2 = column;
                 roman_number_pkg.put(fingering_line[i - 1].rank);
             }
             ada.text_io_pkg.new_line__2(1);
             for (int i = 1; i <= (current_indic - 1); i += 1)
             {
-                fret = ((i - 1) * 14 + 1);
-                ada.text_io_pkg.col__2 = fret;
+                column = ((i - 1) * 14 + 1);
+                ada.text_io_pkg.col__2 = column;
                 positions_put(fingering_line[i - 1].head_line, 1, 11, 0, positions_class);
             }
             ada.text_io_pkg.new_line__2(1);
@@ -250,15 +249,15 @@ public sealed class io_pkg
                 {
                     for (int i_1 = 1; i_1 <= (current_indic - 1); i_1 += 1)
                     {
-                        fret = ((i_1 - 1) * 14 + 1);
-                        ada.text_io_pkg.col__2 = fret;
+                        column = ((i_1 - 1) * 14 + 1);
+                        ada.text_io_pkg.col__2 = column;
                         positions_put(fingering_line[i_1 - 1].string_position[i - 1], 1, 11, 0, positions_class);
                     }
                     ada.text_io_pkg.new_line__2(1);
                     for (int i_1 = 1; i_1 <= (current_indic - 1); i_1 += 1)
                     {
-                        fret = ((i_1 - 1) * 14 + 1);
-                        ada.text_io_pkg.col__2 = fret;
+                        column = ((i_1 - 1) * 14 + 1);
+                        ada.text_io_pkg.col__2 = column;
                         positions_put(to_bytes("-----------", 11), 1, 11, 0, positions_class);
                     }
                     ada.text_io_pkg.new_line__2(1);
@@ -268,16 +267,16 @@ public sealed class io_pkg
             }
             for (int i = 1; i <= (current_indic - 1); i += 1)
             {
-                fret = ((i - 1) * 14 + 1);
-                ada.text_io_pkg.col__2 = fret;
+                column = ((i - 1) * 14 + 1);
+                ada.text_io_pkg.col__2 = column;
                 // Offset 1 widens the note and short-notation cells by one character, to len + 1,
                 // and they must be at least that long.
                 positions_put(fingering_line[i - 1].notes, 1, 12, 1, positions_class);
             }
             for (int i = 1; i <= (current_indic - 1); i += 1)
             {
-                fret = ((i - 1) * 14 + 1);
-                ada.text_io_pkg.col__2 = fret;
+                column = ((i - 1) * 14 + 1);
+                ada.text_io_pkg.col__2 = column;
                 positions_put(fingering_line[i - 1].short_notation, 1, 12, 1, positions_class);
             }
             ada.text_io_pkg.new_line__2(2);
