@@ -103,13 +103,13 @@ public sealed class transposition_pkg
   /// </summary>
   public static void put()
   {
-    __AR_transposition.put_class ARSC = new __AR_transposition.put_class();
+    __AR_transposition.put_class frame = new __AR_transposition.put_class();
     int from_note = 0;
     int to_note = 0;
     int index = 0;
     transposition.transpose_type transposeRecord = transposition_pkg.transpose_record;
-    ARSC.from_scale = new int[24];
-    ARSC.to_scale = new int[24];
+    frame.from_scale = new int[24];
+    frame.to_scale = new int[24];
     try
     {
       try
@@ -146,8 +146,8 @@ public sealed class transposition_pkg
         index = first;
         // Both arrays hold 24 entries, and position i in one scale lines up with position i in the
         // other.
-        System.Array.Copy(scales_pkg.get_scale_notes(transposition_pkg.transpose_record.from_key), 0, ARSC.from_scale, 0, ARSC.from_scale.Length);
-        System.Array.Copy(scales_pkg.get_scale_notes(transposition_pkg.transpose_record.to_key), 0, ARSC.to_scale, 0, ARSC.to_scale.Length);
+        System.Array.Copy(scales_pkg.get_scale_notes(transposition_pkg.transpose_record.from_key), 0, frame.from_scale, 0, frame.from_scale.Length);
+        System.Array.Copy(scales_pkg.get_scale_notes(transposition_pkg.transpose_record.to_key), 0, frame.to_scale, 0, frame.to_scale.Length);
         while (true)
         {
           // The text is read as an Ada string with a lower bound of 1. Any index below 1 inside
@@ -167,7 +167,7 @@ public sealed class transposition_pkg
           notes_pkg.get(rest, start, transposeRecord.chords.last, note_read, last_read);
           from_note = note_read.all;
           index = last_read.all;
-          to_note = transposition_pkg.put_get_to_note(from_note, ARSC);
+          to_note = transposition_pkg.put_get_to_note(from_note, frame);
           notes_pkg.put(to_note, 1);
           int stop = index;
           // Scans forward to the next space (32) or to the end of the text. The part between the
@@ -204,7 +204,7 @@ public sealed class transposition_pkg
         ada.text_io_pkg.put_line__2(message, 1, 46);
         ada.text_io_pkg.new_line__2(1);
       }
-      transposition_pkg.put__clean(ARSC);
+      transposition_pkg.put__clean(frame);
     }
     catch (System.Exception ex)
     {
@@ -213,7 +213,7 @@ public sealed class transposition_pkg
       Acc occurrence = new Acc();
       ada.exceptions_pkg.save_occurrence(occurrence, (object) system.soft_links_pkg.get_current_excep().all);
       currentException = occurrence.all;
-      transposition_pkg.put__clean(ARSC);
+      transposition_pkg.put__clean(frame);
       GNAT_libc.reraise_occurrence_no_defer(currentException);
     }
   }
