@@ -69,10 +69,10 @@ public sealed class key_pkg
             // string keeps its final character, because numeral_last equals to_cs in that case.
             if (to_cs == chords_numbers__last)
                 break;
-            while (from_cs != chords_numbers__last && (sbyte)chords_numbers[from_cs - chords_numbers__first] == 32)
+            while (from_cs != chords_numbers__last && chords_numbers[from_cs - chords_numbers__first] == 32)
                 from_cs++;
             to_cs = from_cs;
-            while (to_cs != chords_numbers__last && (sbyte)chords_numbers[to_cs - chords_numbers__first] != 32)
+            while (to_cs != chords_numbers__last && chords_numbers[to_cs - chords_numbers__first] != 32)
                 to_cs++;
             int numeral_last;
             if (to_cs == chords_numbers__last)
@@ -123,12 +123,12 @@ public sealed class key_pkg
         notes_pkg.clear(possible, false);
         for ( ; ;)
         {
-            while (from_cs <= from_chords__last && (sbyte)from_chords[from_cs - from_chords__first] == 32)
+            while (from_cs <= from_chords__last && from_chords[from_cs - from_chords__first] == 32)
                 from_cs++;
             if (from_cs > from_chords__last)
                 break;
             to_cs = from_cs;
-            while (to_cs <= from_chords__last && (sbyte)from_chords[to_cs - from_chords__first] != 32)
+            while (to_cs <= from_chords__last && from_chords[to_cs - from_chords__first] != 32)
                 to_cs++;
             // Clamps the end of the last token so it does not run past the input. This also makes
             // the break below fire after the final chord.
@@ -320,7 +320,7 @@ public sealed class key_pkg
         {
             // A signature starting with X is never printed. Only a seventh field can hold X, so
             // regular chords always print.
-            if ((sbyte)signature[signature__first - signature__first] != 88)
+            if (signature[signature__first - signature__first] != 88)
             {
                 byte[] note_image = notes_pkg.image(note);
                 byte[] space = new byte[1];
