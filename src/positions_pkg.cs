@@ -23,17 +23,7 @@ public sealed partial class positions_pkg
   public static void initialise(chords.chord_type chord, fingerboard_data.note_type[][] fingerboard, int level,
     int without)
   {
-    bool[] a_bool_array;
-    int source_index;
-    bool[] destination_array;
-    int destination_index;
-    int length;
-    a_bool_array = chords_pkg.get_notes(chord, without);
-    source_index = 0;
-    destination_array = chord_notes;
-    length = destination_array.Length;
-    destination_index = 0;
-    System.Array.Copy(a_bool_array, source_index, destination_array, destination_index, length);
+    System.Array.Copy(chords_pkg.get_notes(chord, without), 0, chord_notes, 0, chord_notes.Length);
     if (chords_pkg.is_bass_defined(chord))
     {
       bass_note = chords_pkg.get_bass(chord);
@@ -632,12 +622,7 @@ namespace scales
         {
           _target_tmp.scale_notes = new int[_source.scale_notes.Length];
         }
-        int[] _arr_ = _source.scale_notes;
-        int _source_index_ = 0;
-        int[] _destination_array_ = _target_tmp.scale_notes;
-        int _length_ = _destination_array_.Length;
-        int _destination_index_ = 0;
-        System.Array.Copy(_arr_, _source_index_, _destination_array_, _destination_index_, _length_);
+        System.Array.Copy(_source.scale_notes, 0, _target_tmp.scale_notes, 0, _target_tmp.scale_notes.Length);
       }
       return _target_tmp;
     }
