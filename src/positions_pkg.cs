@@ -23,17 +23,7 @@ public sealed partial class positions_pkg
   public static void initialise(chords.chord_type chord, fingerboard_data.note_type[][] fingerboard, int level,
     int without)
   {
-    bool[] a_bool_array;
-    int source_index;
-    bool[] destination_array;
-    int destination_index;
-    int length;
-    a_bool_array = chords_pkg.get_notes(chord, without);
-    source_index = 0;
-    destination_array = chord_notes;
-    length = destination_array.Length;
-    destination_index = 0;
-    System.Array.Copy(a_bool_array, source_index, destination_array, destination_index, length);
+    System.Array.Copy(chords_pkg.get_notes(chord, without), 0, chord_notes, 0, chord_notes.Length);
     if (chords_pkg.is_bass_defined(chord))
     {
       bass_note = chords_pkg.get_bass(chord);
@@ -176,8 +166,8 @@ public sealed partial class positions_pkg
     {
       throw new mgnat.adalib.constraint_error("positions.adb:92");
     }
-    __AR_SL_1.R12b = range_first;
-    __AR_SL_1.R13b = range_last;
+    __AR_SL_1.range_first = range_first;
+    __AR_SL_1.range_last = range_last;
     fingerings_pkg.@set(fingering, string_number, -1, 0);
     for (i = rank; i <= (rank + instrument_pkg.info.fret_range - 1); i++)
     {
@@ -188,7 +178,7 @@ public sealed partial class positions_pkg
           throw new mgnat.adalib.constraint_error();
         }
         fingerings_pkg.@set(fingering, string_number, i, fingerboard[string_number - 1][i].note);
-        if (string_number == __AR_SL_1.R13b)
+        if (string_number == __AR_SL_1.range_last)
         {
           display_find_position_analyse(fingering, rank, __AR_SL_1);
         }
@@ -204,7 +194,7 @@ public sealed partial class positions_pkg
     }
     if (mode == 1)
     {
-      if (string_number == __AR_SL_1.R13b)
+      if (string_number == __AR_SL_1.range_last)
       {
         fingerings_pkg.@set(fingering, string_number, -1, 0);
         display_find_position_analyse(fingering, rank, __AR_SL_1);
@@ -226,9 +216,9 @@ public sealed partial class positions_pkg
   {
     fingerings.position_note[] candidate;
     int analysed, i;
-    int highest_min_index_highest, highest_min_index_lowest;
-    bool dummy;
-    mgnat.adalib.Int dummy_1;
+    int fret, lowest_fret;
+    bool exists;
+    mgnat.adalib.Int exists_1;
     mgnat.adalib.Int analysed_1;
     __AR_positions.display_class display_link;
     __AR_positions.display.find_position.analyse_class __AR_SL_1 =
@@ -236,35 +226,35 @@ public sealed partial class positions_pkg
     __AR_SL_1.__AR_Link = __AR_SL;
     candidate = fingerings_pkg.fingerings_Tfingering_typeB_deep_copy(null, 0, fingering, fingering.Length, 0);
     analysed = 0;
-    highest_min_index_highest = 0;
-    highest_min_index_lowest = 24;
-    dummy = false;
+    fret = 0;
+    lowest_fret = 24;
+    exists = false;
     __AR_SL_1.fingering = fingering;
-    for (i = __AR_SL.R12b; i <= __AR_SL.R13b; i++)
+    for (i = __AR_SL.range_first; i <= __AR_SL.range_last; i++)
     {
-      highest_min_index_highest = fingerings_pkg.get_fret(fingering, i);
-      if (highest_min_index_highest != -1)
+      fret = fingerings_pkg.get_fret(fingering, i);
+      if (fret != -1)
       {
-        if (highest_min_index_lowest > highest_min_index_highest)
+        if (lowest_fret > fret)
         {
-          highest_min_index_lowest = highest_min_index_highest;
+          lowest_fret = fret;
         }
       }
     }
-    if (highest_min_index_lowest == rank && display_find_position_analyse_check_notes(__AR_SL_1))
+    if (lowest_fret == rank && display_find_position_analyse_check_notes(__AR_SL_1))
     {
       switch (instrument_pkg.get())
       {
         case 0:
-          fingerings_pkg.analyse(candidate, dummy_1 = new mgnat.adalib.Int(), analysed_1 = new mgnat.adalib.Int());
-          dummy = dummy_1.all != 0;
+          fingerings_pkg.analyse(candidate, exists_1 = new mgnat.adalib.Int(), analysed_1 = new mgnat.adalib.Int());
+          exists = exists_1.all != 0;
           analysed = analysed_1.all;
           break;
         default:
-          dummy = true;
+          exists = true;
           break;
       }
-      if (dummy == true)
+      if (exists == true)
       {
         if (analysed < 0 || analysed > 2)
         {
@@ -294,7 +284,7 @@ public sealed partial class positions_pkg
     note = 0;
     notes_pkg.clear(notes_used, false);
     position_link = (__AR_positions.display.find_position_class)__AR_SL.__AR_Link;
-    for (i_2 = position_link.R12b, stop = position_link.R13b; i_2 <= stop; i_2++)
+    for (i_2 = position_link.range_first, stop = position_link.range_last; i_2 <= stop; i_2++)
     {
       if (fingerings_pkg.get_fret(__AR_SL.fingering, i_2) != -1)
       {
@@ -632,12 +622,7 @@ namespace scales
         {
           _target_tmp.scale_notes = new int[_source.scale_notes.Length];
         }
-        int[] _arr_ = _source.scale_notes;
-        int _source_index_ = 0;
-        int[] _destination_array_ = _target_tmp.scale_notes;
-        int _length_ = _destination_array_.Length;
-        int _destination_index_ = 0;
-        System.Array.Copy(_arr_, _source_index_, _destination_array_, _destination_index_, _length_);
+        System.Array.Copy(_source.scale_notes, 0, _target_tmp.scale_notes, 0, _target_tmp.scale_notes.Length);
       }
       return _target_tmp;
     }
