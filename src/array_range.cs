@@ -17,7 +17,7 @@ using msil_types;
           /// Fills a 256-byte buffer with 'a', builds a 10-by-10 int table, then writes each byte
           /// to standard output.
           /// </summary>
-          public static void a()
+          public static void run()
           {
             byte[] y;
             y = new byte[256];
@@ -97,7 +97,7 @@ using msil_types;
             GNAT_libc.gnat_argv = args;
             GNAT_libc.command_name = "array_range";
             ada_array_range_pkg.adainit();
-            a();
+            run();
             ada_array_range_pkg.adafinal();
           }
         }

@@ -366,7 +366,7 @@ public class test_case {
 
   /* The procedure body */
 
-  public static  void a() {
+  public static  void run() {
     int selector;
     int P1;
     int P2;
@@ -566,7 +566,7 @@ public class test_case {
     GNAT_libc.command_name = "test_case";
 
     ada_test_case_pkg.adainit ();
-    a();
+    run();
     ada_test_case_pkg.adafinal ();
   }
 }

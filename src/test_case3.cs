@@ -29,7 +29,7 @@ public class test_case3 {
   /// x starts at SIN, the first value of the SIN .. PI subrange, so the range check passes and the
   /// switch is reached.
   /// </summary>
-  public static void a() {
+  public static void run() {
     token x = token.SIN;
     int result = 0;
 
@@ -72,14 +72,14 @@ public class test_case3 {
   }
 
   /// <summary>
-  /// The arguments and command name must be set before adainit. a() passes its range check and
+  /// The arguments and command name must be set before adainit. run() passes its range check and
   /// returns, so adafinal is reached.
   /// </summary>
   public static void main(string[] args) {
     GNAT_libc.gnat_argv = args;
     GNAT_libc.command_name = "test_case3";
     ada_test_case3_pkg.adainit();
-    a();
+    run();
     ada_test_case3_pkg.adafinal();
   }
 }

@@ -17,7 +17,7 @@ public partial class test_composite2
       GNAT_libc.command_name = "test_composite";
       // Start-up must finish before Run, and finalization follows it.
       ada_test_composite_pkg.adainit();
-      Run();
+      run();
       ada_test_composite_pkg.adafinal();
    }
 }

@@ -6,7 +6,7 @@ public partial class test_composite2
    /// Builds two records, the second linked to the first, and assigns the second to a third
    /// through _deep_copy: the copy gets its own Data and the same Next.
    /// </summary>
-   public static void Run()
+   public static void run()
    {
       test_composite.CompositeRecord first = new test_composite.CompositeRecord();
       first.Data = new byte[4];

@@ -10,7 +10,7 @@ public class test_generic_enum_main {
     }
     public static void _elabb() {
     }
-    public static void a() {
+    public static void run() {
         byte[] text, textCopy, textBytes;
         int first, length;
         byte[] values, valuesView;
@@ -51,7 +51,7 @@ public class test_generic_enum_main {
         GNAT_libc.gnat_argv = args;
         GNAT_libc.command_name = "test_generic_enum_main";
         ada_test_generic_enum_main_pkg.adainit();
-        a();
+        run();
         ada_test_generic_enum_main_pkg.adafinal();
     }
 }

@@ -501,13 +501,13 @@ public partial class test_record_array2 {
 
   /// <summary>
   /// Command-line arguments and the program name must be stored before adainit, so that elaborating
-  /// packages can read them. Finalization runs only if a() returns normally.
+  /// packages can read them. Finalization runs only if run() returns normally.
   /// </summary>
   public static void main(string[] args) {
     mgnat.adalib.GNAT_libc.gnat_argv = args;
     mgnat.adalib.GNAT_libc.command_name = "test_record_array";
     ada_test_record_array_pkg.adainit();
-    a();
+    run();
     ada_test_record_array_pkg.adafinal();
   }
 }

@@ -25,7 +25,7 @@ public static void _elabb()
    /// Writes bytes 0 through 255, closes the file, prints a header, reopens the file and prints one
    /// line per element read.
    /// </summary>
-   public static void a()
+   public static void run()
    {
       int __S2;
       int __SI3;
@@ -369,7 +369,7 @@ public static void main(string[] args){
 GNAT_libc.gnat_argv = args;
 GNAT_libc.command_name = "test_seq_file";
 ada_test_seq_file_pkg.adainit();
-a();
+run();
 ada_test_seq_file_pkg.adafinal();
 }
 }

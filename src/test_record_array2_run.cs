@@ -4,7 +4,7 @@ public partial class test_record_array2 {
   /// 3-element Point array; assigns both to second arrays and prints each copied string on its
   /// own line after its indexes, in index order.
   /// </summary>
-  public static void a() {
+  public static void run() {
     __AR_test_record_array_class TB_d = new __AR_test_record_array_class();
     // make_array leaves the strings null: each gets its 7 bytes before anything is written in it.
     mgnat.adalib.array_constructor.type_name = "System.Byte[]";
